@@ -5,11 +5,11 @@ using System.Windows.Forms;
 using InsERT;
 using erpLinker_EDI_XML;
 using System.Security.Cryptography;
-using PreEncjeNet;
+using zenrilor.PreEncjeERP;
 
 using OfficeOpenXml.Table;
 using OfficeOpenXml;
-using ApiNexododatki;
+using ApiNexoDodatki;
 using OfficeOpenXml.Style;
 
 namespace zensatia
@@ -21,7 +21,7 @@ namespace zensatia
         /// </summary>
         public KonwerterResult Pobierz_Jeden_Excel(SuDokument suDok)
         {
-            worker?.ReportProgress(0, new WiadomoscLoga(typeof(Konwerter), "Eksport dokumentu do 1 Excel [" + suDok.NumerPelny + "]", ERodzajInfo.Sukces));
+            worker?.ReportProgress(0, new WiadomoscLoga("Eksport dokumentu do 1 Excel [" + suDok.NumerPelny + "]", ERodzajInfo.Sukces));
 
             ExcelPackage excel = new ExcelPackage();
             excel.Workbook.Worksheets.Add("Arkusz 1");
@@ -204,8 +204,7 @@ namespace zensatia
                     // AddressDataExt, so the column count stays ten.
                     AddressDataExt dostawca = new AddressDataExt();
                     // When the contractor on the document is the seller, the seller columns come
-                    // from that contractor. For a document with no defined side, mojaFirma fills
-                    // them.
+                    // from that contractor. When the contractor is the buyer, mojaFirma fills them.
                     if (
                             typDok.KhNaDokumencie == EKhNaDokumencie.Sprzedajacy
                             && !DBNull.Value.Equals(suDok.KontrahentId)
@@ -213,7 +212,7 @@ namespace zensatia
                     {
                         dostawca = PobierzKh(suDok.KontrahentId);
                     }
-                    else if(typDok.KhNaDokumencie == EKhNaDokumencie.Nieokreslony)
+                    else if(typDok.KhNaDokumencie == EKhNaDokumencie.Kupujacy)
                     {
                         dostawca = new AddressDataExt(mojaFirma);
                     }
@@ -369,7 +368,7 @@ namespace zensatia
                         }
                         catch (Exception e)
                         {
-                            worker?.ReportProgress(0, new WiadomoscLoga(typeof(Konwerter), "Błąd podczas odczytywania kodu kreskowego kartoteki \"" + pozKor.TowarSymbol + "\": " + e.Message, ERodzajInfo.Blad));
+                            worker?.ReportProgress(0, new WiadomoscLoga("Błąd podczas odczytywania kodu kreskowego kartoteki \"" + pozKor.TowarSymbol + "\": " + e.Message, ERodzajInfo.Blad));
                         }
                         finally { col++; }
                     }
@@ -406,7 +405,7 @@ namespace zensatia
                         }
                         catch (Exception e)
                         {
-                            worker?.ReportProgress(0, new WiadomoscLoga(typeof(Konwerter), "Błąd podczas pobierania symbolu stawki VAT pozycji \"" + pozKor.TowarSymbol + "\": " + e.Message, ERodzajInfo.Blad));
+                            worker?.ReportProgress(0, new WiadomoscLoga("Błąd podczas pobierania symbolu stawki VAT pozycji \"" + pozKor.TowarSymbol + "\": " + e.Message, ERodzajInfo.Blad));
                         }
                         finally { col++; }
                     }
@@ -447,7 +446,7 @@ namespace zensatia
                         }
                         catch (Exception e)
                         {
-                            worker?.ReportProgress(0, new WiadomoscLoga(typeof(Konwerter), "Błąd podczas odczytywania kodu kreskowego kartoteki \"" + poz.TowarSymbol + "\": " + e.Message, ERodzajInfo.Blad));
+                            worker?.ReportProgress(0, new WiadomoscLoga("Błąd podczas odczytywania kodu kreskowego kartoteki \"" + poz.TowarSymbol + "\": " + e.Message, ERodzajInfo.Blad));
                         }
                         finally { col++; }
                     }
@@ -484,7 +483,7 @@ namespace zensatia
                         }
                         catch (Exception e)
                         {
-                            worker?.ReportProgress(0, new WiadomoscLoga(typeof(Konwerter), "Błąd podczas pobierania symbolu stawki VAT pozycji \"" + poz.TowarSymbol + "\": " + e.Message, ERodzajInfo.Blad));
+                            worker?.ReportProgress(0, new WiadomoscLoga("Błąd podczas pobierania symbolu stawki VAT pozycji \"" + poz.TowarSymbol + "\": " + e.Message, ERodzajInfo.Blad));
                         }
                         finally { col++; }
                     }

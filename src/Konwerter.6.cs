@@ -23,7 +23,7 @@ namespace zensatia
         /// </summary>
         private zenrilor.PreEncjeERP.PreKlient PobierzKh_PreKlient (int idKh)
         {
-            PreEncjeERP.PreKlient khPre = new PreEncjeERP.PreKlient();
+            zenrilor.PreEncjeERP.PreKlient khPre = new zenrilor.PreEncjeERP.PreKlient();
             khPre.AdresGlowny = new zenrilor.PreEncjeERP.PreAdres();
             InsERT.Kontrahent kh = null;
 
@@ -108,7 +108,7 @@ namespace zensatia
             return "";
         }
 
-        private List<KategoriaDokumentu> PobierzKategorieDokumentow ()
+        internal static List<KategoriaDokumentu> PobierzKategorieDokumentow (ADODB.Connection subConn)
         {
             List<KategoriaDokumentu> kats = new List<KategoriaDokumentu>();
 
@@ -132,7 +132,7 @@ namespace zensatia
             return kats;
         }
 
-        private List<Magazyn> PobierzMagazyny ()
+        internal static List<Magazyn> PobierzMagazyny (ADODB.Connection subConn)
         {
             List<Magazyn> mags = new List<Magazyn>();
 

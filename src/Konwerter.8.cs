@@ -53,7 +53,7 @@ namespace zensatia
                 }
                 catch (Exception ex)
                 {
-                    if (worker != null) worker.ReportProgress(0, new WiadomoscLoga(typeof(WiadomoscLoga), "Błąd podczas odczytywania kodu kreskowego kartoteki [" + tw?.Symbol + "]: " + ex.Message, ERodzajInfo.Blad));
+                    if (worker != null) worker.ReportProgress(0, new WiadomoscLoga("Błąd podczas odczytywania kodu kreskowego kartoteki [" + tw?.Symbol + "]: " + ex.Message, ERodzajInfo.Blad));
                 }
 
                 try
@@ -69,7 +69,7 @@ namespace zensatia
                 }
                 catch (Exception ex)
                 {
-                    if (worker != null) worker.ReportProgress(0, new WiadomoscLoga(typeof(WiadomoscLoga), "Błąd podczas odczytywania ceny kartoteki [" + tw?.Symbol + "]: " + ex.Message, ERodzajInfo.Blad));
+                    if (worker != null) worker.ReportProgress(0, new WiadomoscLoga("Błąd podczas odczytywania ceny kartoteki [" + tw?.Symbol + "]: " + ex.Message, ERodzajInfo.Blad));
                 }
 
                 try
@@ -80,7 +80,7 @@ namespace zensatia
                 }
                 catch (Exception ex)
                 {
-                    if (worker != null) worker.ReportProgress(0, new WiadomoscLoga(typeof(WiadomoscLoga), "Błąd podczas odczytywania stawki VAT kartoteki [" + tw?.Symbol + "]: " + ex.Message, ERodzajInfo.Blad));
+                    if (worker != null) worker.ReportProgress(0, new WiadomoscLoga("Błąd podczas odczytywania stawki VAT kartoteki [" + tw?.Symbol + "]: " + ex.Message, ERodzajInfo.Blad));
                 }
 
                 // Unlike the blocks above, a failure here is dropped without a log entry.

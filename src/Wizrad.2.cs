@@ -4,16 +4,16 @@ using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
 
-using EDI.XML;
+using erpLinker_EDI_XML;
 using OfficeOpenXml;
 using InsERT;
 using ADODB;
 
-using PreEncje.net.Modules;
+using zenrilor.PreEncjeERP;
 
 using System.Xml.Serialization;
 using zenrilor;
-using ApiDodatki;
+using ApiNexoDodatki;
 
 namespace zensatia
 {

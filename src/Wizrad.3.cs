@@ -119,8 +119,9 @@ namespace zensatia
             }
             catch (Exception ex)
             {
-                // If anything fails during startup, the Subiekt instance is closed before
-                // rethrowing, so no hidden instance is left running.
+                // If anything fails during startup, the Subiekt instance is closed before the
+                // message is shown, so no hidden instance is left running, and Program.Main does
+                // not show the window.
                 try
                 {
                     this.sub.Zakoncz();
@@ -130,7 +131,8 @@ namespace zensatia
 
                 }
 
-                throw new Exception("Komunikat zwrócony przez Subiekta:\n\n" + ex.Message);
+                bladSubiekta = true;
+                MessageBox.Show("Komunikat zwrócony przez Subiekta:\n\n" + ex.Message, "Błąd uruchomienia Subiekta", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }

@@ -17,7 +17,6 @@ using System.Timers;
 using System.Data;
 using erpLinker_EDI_XML;
 using System.Security.Cryptography;
-using Jitbit.Utils;
 
 namespace zensatia
 {
@@ -607,7 +606,7 @@ namespace zensatia
         /// </summary>
         private static string CleanFileName(string fileName)
         {
-            return Path.GetInvalidFileNameChars().Aggregate(fileName, (current, c) => current.Replace(c.ToString(), "_"));
+            return Funkcje.CzyscDlaNazwyPliku(fileName);
         }
 
         /// <summary>

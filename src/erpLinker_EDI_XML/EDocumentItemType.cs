@@ -1,0 +1,8 @@
+namespace erpLinker_EDI_XML
+{
+    public enum EDocumentItemType
+    {
+        Product,
+        Service
+    }
+}

@@ -1,0 +1,176 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method)]
+    sealed class ModuleInitializerAttribute : Attribute { }
+}
+
+namespace zensatia.Tests
+{
+    static class Srodowisko
+    {
+        /// <summary>
+        /// The program keeps its settings under the user's application data, so the tests get a
+        /// folder of their own before the program's types read it.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Przygotuj()
+        {
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", NowyKatalog("config"));
+        }
+
+        internal static string NowyKatalog(string nazwa)
+        {
+            string sciezka = Path.Combine(Path.GetTempPath(), "zensatia-testy", nazwa + "-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(sciezka);
+            return sciezka;
+        }
+
+        internal static int WolnyPort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        /// <summary>
+        /// Starts a local server from Debian's packages and waits until its port answers.
+        /// </summary>
+        internal static Process Uruchom(string argumenty, int port)
+        {
+            Process p = Process.Start(new ProcessStartInfo("/usr/bin/python3", argumenty) { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true, RedirectStandardInput = true });
+            for (int i = 0; i < 100; i++)
+            {
+                try
+                {
+                    using (new TcpClient("127.0.0.1", port))
+                        return p;
+                }
+                catch (SocketException)
+                {
+                    Thread.Sleep(100);
+                }
+            }
+            throw new Exception("Serwer nie wystartował: " + argumenty + "\n" + p.StandardError.ReadToEnd());
+        }
+
+        internal static object Pole(object obiekt, string nazwa)
+        {
+            return obiekt.GetType().GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(obiekt);
+        }
+
+        internal static object Wywolaj(object obiekt, string nazwa, params object[] argumenty)
+        {
+            Type typ = obiekt as Type ?? obiekt.GetType();
+            MethodInfo m = typ.GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).First(x => x.Name == nazwa && x.GetParameters().Length == argumenty.Length);
+            try
+            {
+                return m.Invoke(obiekt is Type ? null : obiekt, argumenty);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Runs window code on one STA thread with a message loop, the way the program runs, and
+    /// answers every message box, keeping its text.
+    /// </summary>
+    static class Ui
+    {
+        private static Control host;
+        public static readonly List<string> Komunikaty = new List<string>();
+
+        static Ui()
+        {
+            // The thread must not touch this class's statics before the constructor ends.
+            ManualResetEvent gotowy = new ManualResetEvent(false);
+            Control kontrolka = null;
+            Thread watek = new Thread(() =>
+            {
+                kontrolka = new Control();
+                IntPtr uchwyt = kontrolka.Handle;
+                System.Windows.Forms.Timer zamykacz = new System.Windows.Forms.Timer { Interval = 100 };
+                zamykacz.Tick += (s, e) => ZamknijKomunikaty();
+                zamykacz.Start();
+                gotowy.Set();
+                Application.Run();
+            });
+            watek.SetApartmentState(ApartmentState.STA);
+            watek.IsBackground = true;
+            watek.Start();
+            gotowy.WaitOne();
+            host = kontrolka;
+        }
+
+        private static void ZamknijKomunikaty()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
+            {
+                lock (Komunikaty)
+                    Komunikaty.Add(f.Text + ": " + Srodowisko.Pole(f, "msgbox_text"));
+                f.Close();
+            }
+        }
+
+        public static T Run<T>(Func<T> dzialanie)
+        {
+            T wynik = default(T);
+            Exception blad = null;
+            host.Invoke((MethodInvoker)(() =>
+            {
+                try
+                {
+                    wynik = dzialanie();
+                }
+                catch (Exception e)
+                {
+                    blad = e;
+                }
+            }));
+            if (blad != null)
+                throw new Exception(blad.Message, blad);
+            return wynik;
+        }
+
+        public static void Run(Action dzialanie)
+        {
+            Run(() => { dzialanie(); return 0; });
+        }
+
+        /// <summary>
+        /// Pumps messages until the condition holds, so a worker's reports reach the window.
+        /// </summary>
+        public static void Czekaj(Func<bool> warunek, int sekundy = 120)
+        {
+            DateTime koniec = DateTime.Now.AddSeconds(sekundy);
+            while (!warunek())
+            {
+                if (DateTime.Now > koniec)
+                    throw new TimeoutException();
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        public static List<string> KomunikatyOd(int od)
+        {
+            lock (Komunikaty)
+                return Komunikaty.Skip(od).ToList();
+        }
+    }
+}
