@@ -20,8 +20,9 @@ namespace zensatia
         /// <summary>
         /// Builds one worksheet: row 1 holds the headers, then one row per line item of each
         /// document in ids, with the document's own columns repeated on every item row. It returns
-        /// the package, the last used column, and a Rows value one past the last row written. For
-        /// example, two documents with 3 and 2 items fill rows 2 to 6 and return Rows = 7.
+        /// the package, a Columns value one past the last used column (as Pobierz_Jeden_Excel does,
+        /// for CsvWriter), and a Rows value one past the last row written. For example, two
+        /// documents with 3 and 2 items fill rows 2 to 6 and return Rows = 7.
         /// </summary>
         public KonwerterResult Pobierz_Wiele_Excel(List<int> ids)
         {
@@ -588,7 +589,7 @@ namespace zensatia
             return new KonwerterResult
             {
                 Excel = excel,
-                Columns = maxColumn,
+                Columns = maxColumn + 1,
                 Rows = row
             };
         }

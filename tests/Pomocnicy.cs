@@ -36,6 +36,17 @@ namespace zensatia.Tests
             return sciezka;
         }
 
+        /// <summary>
+        /// A connection of the test's own to the ERP stand-in's database.
+        /// </summary>
+        internal static Npgsql.NpgsqlConnection Baza()
+        {
+            Properties.Settings u = Properties.Settings.Default;
+            Npgsql.NpgsqlConnection baza = new Npgsql.NpgsqlConnection(new Npgsql.NpgsqlConnectionStringBuilder { Host = u.server, Database = u.db, Username = u.user, Password = u.pass }.ConnectionString);
+            baza.Open();
+            return baza;
+        }
+
         internal static int WolnyPort()
         {
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
@@ -171,6 +182,89 @@ namespace zensatia.Tests
         {
             lock (Komunikaty)
                 return Komunikaty.Skip(od).ToList();
+        }
+    }
+}
+
+namespace zensatia.Tests
+{
+    /// <summary>
+    /// The main window as the program opens it after "demo" in the licence dialog.
+    /// </summary>
+    static class Glowne
+    {
+        /// <summary>
+        /// Opens the window on fresh default settings, or on the settings file left by the last one.
+        /// </summary>
+        public static Wizrad Otworz(bool noweUstawienia = true)
+        {
+            if (noweUstawienia)
+                File.Delete(UstawieniaGlobalne.SciezkaUstawienUI);
+            return Ui.Run(() =>
+            {
+                Wizrad okno = new Wizrad(true, "demo");
+                okno.Show();
+                return okno;
+            });
+        }
+
+        public static T Kontrolka<T>(Wizrad okno, string nazwa)
+        {
+            return (T)Srodowisko.Pole(okno, nazwa);
+        }
+
+        public static void Zaznacz(Wizrad okno, string nazwa, bool stan = true)
+        {
+            Kontrolka<CheckBox>(okno, nazwa).Checked = stan;
+        }
+
+        /// <summary>
+        /// Ticks the document types and warehouses in their grids' lists.
+        /// </summary>
+        public static void Wybierz(Wizrad okno, ETypDokumentu_HandloMag[] typy, params string[] magazyny)
+        {
+            foreach (WybranyTypDok typ in okno.wybraneTypyDok)
+                typ.Wybrany = typy.Contains(typ.TypDok.Typ);
+            foreach (WybranyMagazyn magazyn in okno.wybraneMagazyny)
+                magazyn.Wybrany = magazyny.Contains(magazyn.Magazyn.Symbol);
+        }
+
+        /// <summary>
+        /// Disk export of the given formats into a new folder; returns the folder.
+        /// </summary>
+        public static string NaDysk(Wizrad okno, params string[] formaty)
+        {
+            string folder = Srodowisko.NowyKatalog("eksport");
+            Zaznacz(okno, "checkBoxEksportujNaDysk");
+            Kontrolka<TextBox>(okno, "textBoxFolderDysk").Text = folder;
+            foreach (string f in new[] { "ExcelPojedynczy", "CsvPojedynczy", "XmlPojedynczy", "PdfPojedynczy", "ExcelWiele", "CsvWiele", "XmlWiele" })
+                Zaznacz(okno, "checkBoxDysk" + f, formaty.Contains(f));
+            return folder;
+        }
+
+        /// <summary>
+        /// Clicks EKSPORTUJ as the timer does (no sender: problems go to the log) and waits for the
+        /// worker; returns the log lines.
+        /// </summary>
+        public static List<string> Eksportuj(Wizrad okno)
+        {
+            Ui.Run(() =>
+            {
+                Srodowisko.Wywolaj(okno, "buttonEksportuj_Click", null, EventArgs.Empty);
+                System.ComponentModel.BackgroundWorker worker = Kontrolka<System.ComponentModel.BackgroundWorker>(okno, "backgroundWorker1");
+                Ui.Czekaj(() => !worker.IsBusy);
+            });
+            return Log(okno);
+        }
+
+        public static List<string> Log(Wizrad okno)
+        {
+            return Ui.Run(() => Kontrolka<ListView>(okno, "listViewLogi").Items.Cast<ListViewItem>().Select(x => x.Text).ToList());
+        }
+
+        public static void Zamknij(Wizrad okno)
+        {
+            Ui.Run(() => okno.Close());
         }
     }
 }
