@@ -268,3 +268,24 @@ namespace zensatia.Tests
         }
     }
 }
+
+namespace zensatia.Tests
+{
+    static class Konwertery
+    {
+        /// <summary>
+        /// Konwerter as backgroundWorker1_DoWork builds it, over the window's ERP connection, in
+        /// demo mode like every run.
+        /// </summary>
+        public static Konwerter Utworz(Wizrad okno, UstawieniaUI ustawienia)
+        {
+            dynamic sub = Srodowisko.Pole(okno, "sub");
+            return new Konwerter(true, null, ustawienia, (ADODB.Connection)Srodowisko.Pole(okno, "subConn"), sub.KontrahenciManager, sub.SuDokumentyManager, sub.TowaryManager, (erpLinker_EDI_XML.AddressData)Srodowisko.Wywolaj(okno, "getDanePodmiotu"));
+        }
+
+        public static InsERT.SuDokument Wczytaj(Wizrad okno, int id)
+        {
+            return ((InsERT.Subiekt)Srodowisko.Pole(okno, "sub")).SuDokumentyManager.Wczytaj(id);
+        }
+    }
+}
