@@ -16,7 +16,7 @@ namespace zensatia
         /// </summary>
         private bool Zatrzymano;
         /// <summary>
-        /// True while the window sits in the tray instead of the task bar.
+        /// True while the window is minimised and the tray icon shows it.
         /// </summary>
         private bool Zminimalizowano;
         private string opisPrac = "Eksport dokumentów";
@@ -130,13 +130,15 @@ namespace zensatia
         }
 
         /// <summary>
-        /// Shared by the grids of types, warehouses and categories: the check box edit is committed
-        /// at once, so Wybrany changes before the settings are saved.
+        /// Shared by the grids of types, warehouses and categories: a check box that shows another
+        /// value than its cell holds is committed at once, so Wybrany changes before the settings
+        /// are saved. Under Mono the box changes only after CellClick and is not marked dirty, so
+        /// CellContentClick, which comes after the change, commits it there.
         /// </summary>
         private void dataGridViewTypyDokumentow_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             DataGridView grid = (DataGridView)sender;
-            if (grid.IsCurrentCellDirty)
+            if (grid.CurrentCell is DataGridViewCheckBoxCell pole && !Equals(pole.EditingCellFormattedValue, pole.FormattedValue))
                 grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
             checkBox_CheckedChanged(sender, e);
         }
@@ -315,19 +317,23 @@ namespace zensatia
             labelPozostaloCzasu.Text = (minuty / 60) + " g. " + (minuty % 60) + " m.";
         }
 
+        /// <summary>
+        /// A minimised window is shown by the tray icon, and the icon goes when the window is
+        /// restored, from the icon or by the program (the manual export minimises it while the
+        /// ERP's list is open). The window is not hidden nor taken off the task bar: under Mono
+        /// either undoes the minimising, and a hidden window would stay hidden after that export.
+        /// </summary>
         private void Wizrad_Resize(object sender, EventArgs e)
         {
             if (WindowState == FormWindowState.Minimized && !Zminimalizowano)
             {
                 Zminimalizowano = true;
-                ShowInTaskbar = false;
                 notifyIcon1.Visible = true;
                 notifyIcon1.ShowBalloonTip(3000, notifyIcon1.Text, "Program działa w tle. Kliknij ikonę, aby przywrócić okno.", ToolTipIcon.Info);
             }
             else if (WindowState != FormWindowState.Minimized && Zminimalizowano)
             {
                 Zminimalizowano = false;
-                ShowInTaskbar = true;
                 notifyIcon1.Visible = false;
             }
         }

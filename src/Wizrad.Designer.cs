@@ -526,6 +526,7 @@ namespace zensatia
             this.dataGridViewMagazyny.TabIndex = 1;
             this.dataGridViewMagazyny.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewTypyDokumentow_CellClick);
             this.dataGridViewMagazyny.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewTypyDokumentow_CellClick);
+            this.dataGridViewMagazyny.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewTypyDokumentow_CellClick);
             // 
             // dataGridViewTextBoxColumn2
             // 
@@ -573,6 +574,7 @@ namespace zensatia
             this.dataGridViewKategorie.TabIndex = 1;
             this.dataGridViewKategorie.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewTypyDokumentow_CellClick);
             this.dataGridViewKategorie.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewKategorie_CellEndEdit);
+            this.dataGridViewKategorie.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewTypyDokumentow_CellClick);
             // 
             // dataGridViewTextBoxColumn3
             // 
@@ -835,6 +837,7 @@ namespace zensatia
             this.dataGridViewTypyDokumentow.TabIndex = 0;
             this.dataGridViewTypyDokumentow.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewTypyDokumentow_CellClick);
             this.dataGridViewTypyDokumentow.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewTypyDokumentow_CellClick);
+            this.dataGridViewTypyDokumentow.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewTypyDokumentow_CellClick);
             // 
             // TypDok
             // 

@@ -128,14 +128,39 @@ namespace zensatia.Tests
             host = kontrolka;
         }
 
+        /// <summary>
+        /// Answers for the program's own and the ERP's modal lists: the window title and the
+        /// starts of the rows to pick, then OK.
+        /// </summary>
+        public static readonly Dictionary<string, string[]> Wybory = new Dictionary<string, string[]>();
+
         private static void ZamknijKomunikaty()
         {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && Wybory.ContainsKey(x.Text)).ToList())
+            {
+                string[] pozycje = Wybory[f.Text];
+                foreach (Control c in Kontrolki(f))
+                {
+                    if (c is ListView lista)
+                        foreach (ListViewItem w in lista.Items)
+                            w.Selected = pozycje.Any(p => w.Text.StartsWith(p));
+                    if (c is ListBox listBox)
+                        listBox.SelectedIndex = listBox.Items.Cast<object>().ToList().FindIndex(x => pozycje.Any(p => listBox.GetItemText(x).StartsWith(p)));
+                }
+                Kontrolki(f).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            }
+
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
             {
                 lock (Komunikaty)
                     Komunikaty.Add(f.Text + ": " + Srodowisko.Pole(f, "msgbox_text"));
                 f.Close();
             }
+        }
+
+        private static IEnumerable<Control> Kontrolki(Control rodzic)
+        {
+            return rodzic.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Kontrolki(c)));
         }
 
         public static T Run<T>(Func<T> dzialanie)
@@ -260,6 +285,26 @@ namespace zensatia.Tests
         public static List<string> Log(Wizrad okno)
         {
             return Ui.Run(() => Kontrolka<ListView>(okno, "listViewLogi").Items.Cast<ListViewItem>().Select(x => x.Text).ToList());
+        }
+
+        /// <summary>
+        /// A real mouse click (xdotool) on the middle of the grid's cell, so the grid sees the
+        /// events in the order the X server gives them.
+        /// </summary>
+        public static void KliknijKomorke(DataGridView siatka, int kolumna, int wiersz)
+        {
+            // The window manager, if any, places and paints the window first.
+            Poczekaj(500);
+            System.Drawing.Rectangle r = siatka.GetCellDisplayRectangle(kolumna, wiersz, false);
+            System.Drawing.Point p = siatka.PointToScreen(new System.Drawing.Point(r.X + r.Width / 2, r.Y + r.Height / 2));
+            Process.Start("xdotool", $"mousemove {p.X} {p.Y} click 1").WaitForExit();
+            Poczekaj(500);
+        }
+
+        public static void Poczekaj(int ms)
+        {
+            DateTime koniec = DateTime.Now.AddMilliseconds(ms);
+            Ui.Czekaj(() => DateTime.Now > koniec);
         }
 
         public static void Zamknij(Wizrad okno)

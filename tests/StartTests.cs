@@ -33,5 +33,58 @@ namespace zensatia.Tests
                 okno.Close();
             });
         }
+
+        /// <summary>
+        /// An ERP that cannot start ends with its message in a box and no main window.
+        /// </summary>
+        [Fact]
+        public void BezBazyErpStartKonczySieKomunikatem()
+        {
+            int od = Ui.Komunikaty.Count;
+            Properties.Settings.Default.db = "brak_takiej_bazy";
+            try
+            {
+                Assert.True(Ui.Run(() => new Wizrad(true, "demo").bladSubiekta));
+            }
+            finally
+            {
+                Properties.Settings.Default.Reload();
+            }
+            string komunikat = Ui.KomunikatyOd(od).Single();
+            Assert.StartsWith("Błąd uruchomienia Subiekta: Komunikat zwrócony przez Subiekta:", komunikat);
+            Assert.Contains("brak_takiej_bazy", komunikat);
+        }
+
+        [Fact]
+        public void SerwerLicencjiOdmawia()
+        {
+            UstawieniaGlobalne.PodanyKlucz = "ABCD-1234";
+            Assert.False(UstawieniaGlobalne.CzyWaznaLicencja("5260001246"));
+            Assert.False(UstawieniaGlobalne.CzyWaznaLicencja("demo"));
+        }
+
+        /// <summary>
+        /// A made-up NIP and key, or an empty NIP, are refused with a message and the dialog stays.
+        /// </summary>
+        [Theory]
+        [InlineData("5260001246", "ABCD-1234")]
+        [InlineData("", "")]
+        public void DialogLicencjiOdmawiaIZostaje(string nip, string klucz)
+        {
+            int od = Ui.Komunikaty.Count;
+            Ui.Run(() =>
+            {
+                FormSerial licencja = new FormSerial();
+                licencja.Show();
+                ((TextBox)licencja.Controls.Find("textBoxNip", false)[0]).Text = nip;
+                ((TextBox)licencja.Controls.Find("textBoxKlucz", false)[0]).Text = klucz;
+                ((Button)licencja.Controls.Find("buttonOK", false)[0]).PerformClick();
+                Assert.True(licencja.Visible);
+                Assert.Equal(DialogResult.None, licencja.DialogResult);
+                Assert.False(licencja.demo);
+                licencja.Close();
+            });
+            Assert.StartsWith("Błąd licencji: Nie udało się potwierdzić licencji", Ui.KomunikatyOd(od).Single());
+        }
     }
 }
