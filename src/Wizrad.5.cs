@@ -29,23 +29,20 @@ namespace zensatia
         private const string MailProducenta = "mailto:info@producent.example";
 
         /// <summary>
-        /// Loads the warehouses; with odswiez the grids are rebuilt from the settings too.
+        /// Loads the warehouses. The grids are built from them by UI_WczytajUstawienia; the only
+        /// caller passes false, and nothing reads the flag.
         /// </summary>
         private void PobierzMagazyny(bool odswiez)
         {
             magazyny = Konwerter.PobierzMagazyny(subConn);
-            if (odswiez)
-                UI_WczytajUstawienia();
         }
 
         /// <summary>
-        /// Loads the document categories, "Brak" first; with odswiez the grids are rebuilt too.
+        /// Loads the document categories, "Brak" first, as PobierzMagazyny does the warehouses.
         /// </summary>
         private void Pobierzkategorie(bool odswiez)
         {
             kategorie = Konwerter.PobierzKategorieDokumentow(subConn);
-            if (odswiez)
-                UI_WczytajUstawienia();
         }
 
         /// <summary>

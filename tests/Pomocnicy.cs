@@ -84,11 +84,10 @@ namespace zensatia.Tests
 
         internal static object Wywolaj(object obiekt, string nazwa, params object[] argumenty)
         {
-            Type typ = obiekt as Type ?? obiekt.GetType();
-            MethodInfo m = typ.GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).First(x => x.Name == nazwa && x.GetParameters().Length == argumenty.Length);
+            MethodInfo m = obiekt.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).First(x => x.Name == nazwa && x.GetParameters().Length == argumenty.Length);
             try
             {
-                return m.Invoke(obiekt is Type ? null : obiekt, argumenty);
+                return m.Invoke(obiekt, argumenty);
             }
             catch (TargetInvocationException e)
             {
