@@ -108,9 +108,8 @@ namespace zensatia
                 // exception below.
                 if (ext.ToLower() == ".xls" || ext.ToLower() == ".xlsx" || ext.ToLower() == ".xml" || ext.ToLower() == ".csv" || ext.ToLower() == ".epp" || ext.ToLower() == ".txt")
                 {
-                    // These WebClient downloads use only the credentials; the SSL flag is not
-                    // applied to them.
-                    using (WebClient client = new WebClient())
+                    // KlientFtp applies the SSL flag to the download as well.
+                    using (WebClient client = new KlientFtp(FTP_SSL))
                     {
                         client.Credentials = new NetworkCredential(FTP_Uzytkownik, FTP_Haslo);
                         byte[] bites = client.DownloadData($"{ConnectionPath()}/{nazwaPliku}");
@@ -137,7 +136,7 @@ namespace zensatia
             List<string> lista = new List<string>();
             if (nazwaPliku != null)
             {
-                using (WebClient client = new WebClient())
+                using (WebClient client = new KlientFtp(FTP_SSL))
                 {
                     client.Credentials = new NetworkCredential(FTP_Uzytkownik, FTP_Haslo);
                     byte[] a = client.DownloadData($"{ConnectionPath()}/{nazwaPliku}");
@@ -155,7 +154,7 @@ namespace zensatia
             List<string> pliki = PobierzListePlikow();
             foreach (string p in pliki)
             {
-                using (WebClient client = new WebClient())
+                using (WebClient client = new KlientFtp(FTP_SSL))
                 {
                     client.Credentials = new NetworkCredential(FTP_Uzytkownik, FTP_Haslo);
                     byte[] a = client.DownloadData($"{ConnectionPath()}/{p}");
@@ -173,11 +172,26 @@ namespace zensatia
         }
         public void WyslijPlik(string path, string nazwaPliku)
         {
-            using (WebClient client = new WebClient())
+            using (WebClient client = new KlientFtp(FTP_SSL))
             {
                 client.Credentials = new NetworkCredential(FTP_Uzytkownik, FTP_Haslo);
                 client.UploadFile(ConnectionPath() + "/"+nazwaPliku, path);
                 Directory.CreateDirectory($"{Path.GetTempPath()}{FolderTemp}");
+            }
+        }
+        /// <summary>
+        /// A WebClient whose FTP requests use SSL when the connection is set to.
+        /// </summary>
+        class KlientFtp : WebClient
+        {
+            bool ssl;
+            public KlientFtp(bool ssl) { this.ssl = ssl; }
+            protected override WebRequest GetWebRequest(Uri address)
+            {
+                WebRequest request = base.GetWebRequest(address);
+                if (request is FtpWebRequest ftp)
+                    ftp.EnableSsl = ssl;
+                return request;
             }
         }
         /// <summary>

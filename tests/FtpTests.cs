@@ -100,5 +100,22 @@ namespace zensatia.Tests
             Assert.StartsWith("Nieobsługiwany format pliku", Assert.ThrowsAny<Exception>(() => polaczenie.PobierzPlik("program.exe")).Message);
             Assert.StartsWith("Nieprawidłowa nazwa pliku", Assert.ThrowsAny<Exception>(() => polaczenie.PobierzPlik("../dane.xml")).Message);
         }
+
+        /// <summary>
+        /// With SSL set, a server that offers no TLS gets neither the login nor a file in the clear.
+        /// </summary>
+        [Fact]
+        public void ZSslNicNieIdzieJawnie()
+        {
+            Directory.CreateDirectory(Path.Combine(serwer.Katalog, "ssl"));
+            File.WriteAllText(Path.Combine(serwer.Katalog, "ssl", "dane.csv"), "a;b");
+            string plik = Path.Combine(Srodowisko.NowyKatalog("ssl"), "wyslij.csv");
+            File.WriteAllText(plik, "a;b");
+            PolaczenieFTP polaczenie = new PolaczenieFTP("127.0.0.1:" + serwer.Port, "/ssl", "eksport", "tajne", true);
+            Assert.ThrowsAny<Exception>(() => polaczenie.WyslijPlik(plik, "wyslij.csv"));
+            Assert.False(File.Exists(Path.Combine(serwer.Katalog, "ssl", "wyslij.csv")));
+            Assert.ThrowsAny<Exception>(() => polaczenie.PobierzPlik("dane.csv"));
+            Assert.ThrowsAny<Exception>(() => polaczenie.PrzygotujPlikiDlaImportu("dane.csv"));
+        }
     }
 }
