@@ -176,24 +176,26 @@ namespace zensatia
                         else
                         {
                             // This branch also runs after cash or transfer was chosen, because
-                            // those never set idPlatnosci. A later card, credit or instalment
-                            // amount above zero overwrites that name. For example, cash 50 with
-                            // card 30 ends as "Karta".
+                            // those never set idPlatnosci. That name stays: the kinds below only
+                            // fill a name not yet set, so cash 50 with card 30 stays "Gotówka".
                             try
                             {
                                 preDokument1.TerminPlatnosci = suDok.PlatnoscKredytTermin;
 
-                                if (!DBNull.Value.Equals(suDok.PlatnoscKartaKwota) && suDok.PlatnoscKartaKwota > 0)
+                                if (preDokument1.RodzajPlatnosci == null)
                                 {
-                                    preDokument1.RodzajPlatnosci = "Karta";
-                                }
-                                else if (!DBNull.Value.Equals(suDok.PlatnoscKredytKwota) && suDok.PlatnoscKredytKwota > 0)
-                                {
-                                    preDokument1.RodzajPlatnosci = "Kredyt kupiecki";
-                                }
-                                else if (!DBNull.Value.Equals(suDok.PlatnoscRatyKwota) && suDok.PlatnoscRatyKwota > 0)
-                                {
-                                    preDokument1.RodzajPlatnosci = "Raty";
+                                    if (!DBNull.Value.Equals(suDok.PlatnoscKartaKwota) && suDok.PlatnoscKartaKwota > 0)
+                                    {
+                                        preDokument1.RodzajPlatnosci = "Karta";
+                                    }
+                                    else if (!DBNull.Value.Equals(suDok.PlatnoscKredytKwota) && suDok.PlatnoscKredytKwota > 0)
+                                    {
+                                        preDokument1.RodzajPlatnosci = "Kredyt kupiecki";
+                                    }
+                                    else if (!DBNull.Value.Equals(suDok.PlatnoscRatyKwota) && suDok.PlatnoscRatyKwota > 0)
+                                    {
+                                        preDokument1.RodzajPlatnosci = "Raty";
+                                    }
                                 }
                             }
                             catch (Exception ex24)

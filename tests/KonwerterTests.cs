@@ -30,6 +30,19 @@ namespace zensatia.Tests
                 Assert.Equal(new[] { "Gotówka", "Przelew", "Karta płatnicza", "Kredyt kupiecki 14 dni" }, pre.Select(d => d.RodzajPlatnosci));
                 Assert.Null(pre[0].TerminPlatnosci);
                 Assert.Equal(DateTime.Today.AddDays(14), pre[3].TerminPlatnosci);
+
+                // Cash comes first in preEncje: a card part with a due date doesn't overwrite it.
+                using (Npgsql.NpgsqlConnection baza = Srodowisko.Baza())
+                    new Npgsql.NpgsqlCommand("UPDATE dok__Dokument SET dok_KwKarta = 100, dok_PlatKartaId = 1, dok_PlatTermin = current_date WHERE dok_Id = 1", baza).ExecuteNonQuery();
+                try
+                {
+                    Assert.Equal("Gotówka", konwerter.Pobierz_Jeden_PreDokumentXML(Konwertery.Wczytaj(okno, 1)).RodzajPlatnosci);
+                }
+                finally
+                {
+                    using (Npgsql.NpgsqlConnection baza = Srodowisko.Baza())
+                        new Npgsql.NpgsqlCommand("UPDATE dok__Dokument SET dok_KwKarta = NULL, dok_PlatKartaId = NULL, dok_PlatTermin = NULL WHERE dok_Id = 1", baza).ExecuteNonQuery();
+                }
                 okno.Close();
             });
         }
