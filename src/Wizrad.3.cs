@@ -314,14 +314,16 @@ namespace zensatia
         FROM dok__Dokument 
         WHERE dok_Typ IN (" + typyDokId + @") AND dok_MagId IN (" + magazynyId + @") AND (" + okres + ")";
 
-            // When only the "no category" entry is chosen, kategorieId is empty and no category
-            // filter is added at all.
+            // When only the "no category" entry is chosen, kategorieId is empty and only
+            // documents with no category are taken.
             if (!string.IsNullOrWhiteSpace(kategorieId))
             {
                 if (pokazDokBezKategorii == true)
                     sqlCmd += @" AND (dok_KatId IN (" + kategorieId + @") OR dok_KatId is NULL)";
                 else sqlCmd += @" AND dok_KatId IN (" + kategorieId + @") ";
             }
+            else if (pokazDokBezKategorii)
+                sqlCmd += @" AND dok_KatId is NULL";
             //kontrahenci
             if (uiSettings.EksportKontrahenci_Wybrany == true)
             {

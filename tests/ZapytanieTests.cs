@@ -40,6 +40,7 @@ namespace zensatia.Tests
             // "Brak" adds the documents with no category to the chosen ones.
             Assert.Equal(new[] { 6, 8 }, Dokumenty(okno, u => u.EksportujKategorie = new List<string> { "Brak", "Zakupy" }));
             Assert.Equal(new[] { 8 }, Dokumenty(okno, u => u.EksportujKategorie = new List<string> { "Zakupy" }));
+            Assert.Equal(new[] { 6 }, Dokumenty(okno, u => u.EksportujKategorie = new List<string> { "Brak" }));
 
             Assert.Equal(new[] { 3 }, Dokumenty(okno, u => { u.EksportKontrahenci_Wybrany = true; u.EksportKontrahenci_WybranySymbol = "NOWAK"; }));
             Exception brak = Assert.ThrowsAny<Exception>(() => Dokumenty(okno, u => { u.EksportKontrahenci_Wybrany = true; u.EksportKontrahenci_WybranySymbol = null; }));
