@@ -28,8 +28,7 @@ namespace zensatia
             this.uiSettings = uiSettings;
         }
         /// <summary>
-        /// Returns the full path of the saved file. It returns null when the folder check fails,
-        /// because path is assigned only after SprawdzFolder succeeds.
+        /// Returns the full path of the saved file, or null when saving fails.
         /// </summary>
         public string Zapisz_Dysk_PojedynczyExcel(ExcelPackage excel, string nazwaPliku) {
             string fileName = (uiSettings.NieNadpisujPlikow ? DateTimeOffset.UtcNow.ToString("yyyyMMddHHmmss") + "_" : "") + Funkcje.CzyscDlaNazwyPliku(nazwaPliku) + ".xlsx";
@@ -44,8 +43,8 @@ namespace zensatia
                 excel.SaveAs(new FileInfo(path));
                 worker?.ReportProgress(0, new WiadomoscLoga("Zapisano plik [" + fileName + "] na dysku", ERodzajInfo.Sukces));
             } catch (Exception ex) {
-                // The error is logged but not rethrown. If SaveAs itself failed, path has already
-                // been set, so the caller still receives a non-null path.
+                // The error is logged but not rethrown; the null path tells the caller.
+                path = null;
                 worker?.ReportProgress(0, new WiadomoscLoga("Błąd podczas zapisywania pliku [" + fileName + "] na dysku: " + ex.Message, ERodzajInfo.Blad));
             }
             return path;
@@ -66,6 +65,7 @@ namespace zensatia
                 worker?.ReportProgress(0, new WiadomoscLoga("Zapisano plik [" + fileName + "] na dysku", ERodzajInfo.Sukces));
             }
             catch (Exception e) {
+                path = null;
                 worker?.ReportProgress(0, new WiadomoscLoga("Błąd podczas zapisywania pliku [" + fileName + "] na dysku: " + e.Message, ERodzajInfo.Blad));
             }
             return path;
@@ -95,6 +95,7 @@ namespace zensatia
                 worker?.ReportProgress(0, new WiadomoscLoga("Zapisano plik [" + fileName + "] na dysku", ERodzajInfo.Sukces));
             }
             catch (Exception ex) {
+                path = null;
                 worker?.ReportProgress(0, new WiadomoscLoga("Błąd podczas zapisywania pliku [" + fileName + "] na dysku: " + ex.Message, ERodzajInfo.Blad));
             }
             return path;
@@ -111,6 +112,7 @@ namespace zensatia
                 worker?.ReportProgress(0, new WiadomoscLoga("Zapisano plik [" + fileName + "] na dysku", ERodzajInfo.Sukces));
             }
             catch (Exception e) {
+                path = null;
                 worker?.ReportProgress(0, new WiadomoscLoga("Błąd podczas zapisywania pliku [" + fileName + "] na dysku: " + e.Message, ERodzajInfo.Blad));
             }
             return path;
@@ -136,6 +138,7 @@ namespace zensatia
                 }
                 worker?.ReportProgress(0, new WiadomoscLoga("Zapisano plik XML [" + fileName + "] na dysku", ERodzajInfo.Sukces));
             } catch (Exception e) {
+                path = null;
                 worker?.ReportProgress(0, new WiadomoscLoga("Błąd podczas zapisywania pliku XML [" + fileName + "] na dysku: " + e.Message, ERodzajInfo.Blad));
             }
             return path;
@@ -143,7 +146,7 @@ namespace zensatia
         public string Zapisz_Dysk_WieleXml(ErpLinkerDocuments erpLinkerDocuments) {
             string prefix = uiSettings.NieNadpisujPlikow ? DateTimeOffset.UtcNow.ToString("yyyyMMddHHmmss") + "_" : "";
             // The path is built before the folder check here. The catch resets it to null so that
-            // a null return still signals failure.
+            // a null return signals failure, as in the other disk writers.
             string path = uiSettings.EksportDysk_Folder + @"\" + prefix + "documents" + ".xml";
 
             worker?.ReportProgress(0, new WiadomoscLoga("Rozpoczęto zapisywanie pliku XML na dysku", ERodzajInfo.Sukces));
@@ -369,7 +372,7 @@ namespace zensatia
                     // Empty cells become "" so that column positions stay aligned.
                     string value = worksheet.Cells[1, k].Value==null ? "" : worksheet.Cells[1, k].Value.ToString();
                     content += "\"" + value.Replace("\"", "\"\"") + "\"";
-                    if(k < excelResult.Columns) {
+                    if(k < excelResult.Columns - 1) {
                         content += ";";
                     }
                 }
@@ -381,7 +384,7 @@ namespace zensatia
                     for(int colNumber = 1; colNumber < excelResult.Columns; colNumber++) {
                         string value = worksheet.Cells[rowNumber, colNumber].Value == null ? "" : worksheet.Cells[rowNumber, colNumber].Value.ToString();
                         content += "\"" + value.Replace("\"", "\"\"") + "\"";
-                        if (colNumber < excelResult.Columns) {
+                        if (colNumber < excelResult.Columns - 1) {
                             content += ";";
                         }
                     }

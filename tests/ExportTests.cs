@@ -65,8 +65,8 @@ namespace zensatia.Tests
             foreach (string csv in new[] { fs1 + ".csv", Path.Combine(folder, "documents.csv") })
             {
                 string[] wiersze = File.ReadAllLines(csv);
-                Assert.Equal(57, wiersze[0].Split(';').Count(x => x != ""));
-                Assert.EndsWith("\"246.00\";", wiersze[1]);
+                Assert.Equal(57, wiersze[0].Split(';').Length);
+                Assert.EndsWith("\"246.00\"", wiersze[1]);
             }
             Assert.Equal(1 + 2 + 2 + 3, File.ReadAllLines(Path.Combine(folder, "documents.csv")).Length);
             Assert.Equal("FS 4/" + Miesiac.Replace('_', '/'), Komorka(Path.Combine(folder, "documents.xlsx"), 8, "Numer"));
@@ -87,6 +87,30 @@ namespace zensatia.Tests
             Assert.Equal(629.76m, (decimal)dokumenty[2].Element("Summary").Element("TotalWithTax"));
 
             Assert.StartsWith("%PDF", File.ReadAllText(fs1 + ".pdf"));
+        }
+
+        /// <summary>
+        /// A file that can't be written (a folder stands under its name) gives no path, so it is
+        /// neither mailed nor counted as saved.
+        /// </summary>
+        [Fact]
+        public void NieudanyZapisNieDajeSciezki()
+        {
+            string folder = Srodowisko.NowyKatalog("eksport");
+            foreach (string nazwa in new[] { "FS 1.xlsx", "FS 1.xml", "documents.xlsx", "documents.csv" })
+                Directory.CreateDirectory(Path.Combine(folder, nazwa));
+            Zapisywacz zapisz = new Zapisywacz(null, new UstawieniaUI { EksportDysk_Folder = folder });
+            using (ExcelPackage excel = new ExcelPackage())
+            {
+                excel.Workbook.Worksheets.Add("Dokumenty").Cells["A1"].Value = "Numer";
+                KonwerterResult wynik = new KonwerterResult { Excel = excel, Columns = 2, Rows = 2 };
+                Assert.Null(zapisz.Zapisz_Dysk_PojedynczyExcel(excel, "FS 1"));
+                Assert.Null(zapisz.Zapisz_Dysk_WieleExcel(excel));
+                Assert.Null(zapisz.Zapisz_Dysk_WieleCsv(wynik));
+            }
+            using (ExcelPackage pusty = new ExcelPackage())
+                Assert.Null(zapisz.Zapisz_Dysk_PojedynczyCsv(new KonwerterResult { Excel = pusty, Columns = 2, Rows = 2 }, "FS 2"));
+            Assert.Null(zapisz.Zapisz_Dysk_PreDocument(new zenrilor.PreEncjeERP.PreDokument { NumerPelny = "FS 1" }));
         }
 
         /// <summary>
