@@ -59,7 +59,8 @@ namespace zensatia
                 string[] mail = email.Split(Convert.ToChar(","));
                 if (mail.Length == 0)
                     throw new Exception("Nie wskazano żadnego maila odbiorcy");
-                var wiadomosc = new MimeMessage();
+                // Disposing the message and its parts closes the attached files' streams.
+                using var wiadomosc = new MimeMessage();
                 // The sender address doubles as the display name.
                 wiadomosc.From.Add(new MailboxAddress(Adres, Adres));
                 foreach (string addr in mail)
@@ -68,7 +69,7 @@ namespace zensatia
                         wiadomosc.To.Add(new MailboxAddress(addr.Replace(" ", ""), addr.Replace(" ", "")));
                 }
                 wiadomosc.Subject = topic;
-                var bodyPart = new Multipart("mixed");
+                using var bodyPart = new Multipart("mixed");
                 if (files != null)
                 {
                     // Only xlsx, pdf, csv and xml files are attached; any other extension is
@@ -78,7 +79,7 @@ namespace zensatia
                         if (file.ToLower().EndsWith(".xlsx"))
                         {
                             // Each attachment opens its file stream here, and the file stays open
-                            // until the message is sent.
+                            // until the message is disposed, after sending or on an error.
                             var attachment = new MimePart("application/vnd.ms-excel", "xlsx")
                             {
                                 Content = new MimeContent(File.OpenRead(file), ContentEncoding.Default),

@@ -77,6 +77,8 @@ namespace zensatia.Tests
             Assert.StartsWith("Do: jan@firma.example,anna@firma.example\r\n", wiadomosc);
             Assert.Equal(new[] { "a.xlsx", "b.PDF", "c.csv", "d.xml" }, pliki.Select(Path.GetFileName).Where(n => wiadomosc.Contains("filename=" + n)));
             Assert.DoesNotContain("e.txt", wiadomosc);
+            // The attached files are let go once the message is sent.
+            pliki.ForEach(p => new FileStream(p, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose());
         }
 
         [Fact]
