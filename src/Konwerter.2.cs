@@ -562,6 +562,9 @@ namespace zensatia
                         row++;
                         maxColumn = column - 1;
                     }
+                    // A document with no items keeps its row, so the next one starts below it.
+                    if (row == rowChk)
+                        row++;
 
                     #endregion
                 }

@@ -496,6 +496,8 @@ namespace zensatia
                 // The next item goes one row down.
                 row++;
             }
+            if (row == pozRowFirst)
+                row++;
 
             // col and row both point one past the last written cell. For example, with 30 columns
             // and 3 items, Columns is 31 and Rows is 5: the header is row 1 and the items are rows

@@ -452,6 +452,7 @@ namespace zensatia
                             }
                         }
                     }
+                    ZlaczoneExcele.Excel.Dispose();
                 }
 
 

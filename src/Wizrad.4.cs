@@ -499,13 +499,16 @@ namespace zensatia
             catch
             {
                 // Falls back to the first local IPv4 address when the public one cannot be
-                // fetched. This lookup runs inside the catch with no guard of its own, so if it
-                // throws the exception escapes the async void method.
-                System.Net.IPAddress adres = System.Net.Dns.GetHostEntry(System.Net.Dns.GetHostName()).AddressList
-                .Where(a => a.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)
-                .FirstOrDefault();
-                if (adres != null)
-                    ip = adres.ToString();
+                // fetched. If that lookup fails too, the placeholder stays.
+                try
+                {
+                    System.Net.IPAddress adres = System.Net.Dns.GetHostEntry(System.Net.Dns.GetHostName()).AddressList
+                    .Where(a => a.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)
+                    .FirstOrDefault();
+                    if (adres != null)
+                        ip = adres.ToString();
+                }
+                catch { }
             }
             try
             {
