@@ -32,16 +32,17 @@ namespace zensatia.Tests
                 Assert.Equal(DateTime.Today.AddDays(14), pre[3].TerminPlatnosci);
 
                 // Cash comes first in preEncje: a card part with a due date doesn't overwrite it.
+                // The document is dated outside every period the other tests export.
                 using (Npgsql.NpgsqlConnection baza = Srodowisko.Baza())
-                    new Npgsql.NpgsqlCommand("UPDATE dok__Dokument SET dok_KwKarta = 100, dok_PlatKartaId = 1, dok_PlatTermin = current_date WHERE dok_Id = 1", baza).ExecuteNonQuery();
+                    new Npgsql.NpgsqlCommand("INSERT INTO dok__Dokument (dok_Id, dok_Typ, dok_Nr, dok_NrPelny, dok_DataWyst, dok_WartNetto, dok_WartVat, dok_WartBrutto, dok_KwGotowka, dok_KwKarta, dok_PlatKartaId, dok_PlatTermin) VALUES (99, 2, 99, 'FS 99/2000', '2000-01-03', 100, 0, 100, 50, 50, 1, '2000-01-17')", baza).ExecuteNonQuery();
                 try
                 {
-                    Assert.Equal("Gotówka", konwerter.Pobierz_Jeden_PreDokumentXML(Konwertery.Wczytaj(okno, 1)).RodzajPlatnosci);
+                    Assert.Equal("Gotówka", konwerter.Pobierz_Jeden_PreDokumentXML(Konwertery.Wczytaj(okno, 99)).RodzajPlatnosci);
                 }
                 finally
                 {
                     using (Npgsql.NpgsqlConnection baza = Srodowisko.Baza())
-                        new Npgsql.NpgsqlCommand("UPDATE dok__Dokument SET dok_KwKarta = NULL, dok_PlatKartaId = NULL, dok_PlatTermin = NULL WHERE dok_Id = 1", baza).ExecuteNonQuery();
+                        new Npgsql.NpgsqlCommand("DELETE FROM dok__Dokument WHERE dok_Id = 99", baza).ExecuteNonQuery();
                 }
                 okno.Close();
             });
