@@ -111,7 +111,7 @@ CREATE TABLE tw_Cena
     tc_CenaBrutto1  numeric(12,2) NOT NULL
 );
 
--- Delivery addresses (columns as Konwerter.6.cs reads them).
+-- Delivery addresses (columns as Konwerter.Slowniki.cs reads them).
 CREATE TABLE adr_Historia
 (
     adrh_Id          integer PRIMARY KEY,
