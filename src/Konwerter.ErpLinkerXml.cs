@@ -115,12 +115,12 @@ namespace zensatia
                     try
                     {
                         s = new AddressDataExt();
-                        // The counterparty is the seller only when the type says so. When
-                        // KhNaDokumencie is 0 the seller is mojaFirma. Otherwise the seller stays
-                        // an empty address.
+                        // The counterparty is the seller only when the type says so. When it is
+                        // the buyer, the seller is mojaFirma. Otherwise the seller stays an empty
+                        // address.
                         if (typ.KhNaDokumencie == EKhNaDokumencie.Sprzedajacy && DBNull.Value.Equals(subDok.KontrahentId) == false)
                             s = PobierzKh(subDok.KontrahentId);
-                        else if (typ.KhNaDokumencie == 0)
+                        else if (typ.KhNaDokumencie == EKhNaDokumencie.Kupujacy)
                             s = new AddressDataExt(mojaFirma);
                         doc.Seller = s.GetAsAddressData();
                     }
