@@ -40,112 +40,81 @@ namespace zensatia
 			{
 				return null;
 			}
-			int? num = rodzaj;
-			int num2 = 0;
-			if (num.GetValueOrDefault() == num2 & num != null)
+			if (rodzaj == 0)
 			{
-				return new ERodzajTransakcjiVAT?(ERodzajTransakcjiVAT.Normalna);
+				return ERodzajTransakcjiVAT.Normalna;
 			}
-			num = rodzaj;
-			num2 = 1;
-			if (num.GetValueOrDefault() == num2 & num != null)
+			if (rodzaj == 1)
 			{
-				return new ERodzajTransakcjiVAT?(ERodzajTransakcjiVAT.NabycieWewnatrzWsp);
+				return ERodzajTransakcjiVAT.NabycieWewnatrzWsp;
 			}
-			// Value cannot throw here, since a null code has already returned.
-			num2 = rodzaj.Value;
-			if (num2 == 4)
+			if (rodzaj == 4)
 			{
-				return new ERodzajTransakcjiVAT?(ERodzajTransakcjiVAT.ImportTowarow);
+				return ERodzajTransakcjiVAT.ImportTowarow;
 			}
-			num2 = rodzaj.Value;
-			if (num2 == 21)
+			if (rodzaj == 21)
 			{
-				return new ERodzajTransakcjiVAT?(ERodzajTransakcjiVAT.ZakupSprzetuRTVAGD);
+				return ERodzajTransakcjiVAT.ZakupSprzetuRTVAGD;
 			}
-			num2 = rodzaj.Value;
-			if (num2 == 22)
+			if (rodzaj == 22)
 			{
-				return new ERodzajTransakcjiVAT?(ERodzajTransakcjiVAT.ZakupOpadowPaliw);
+				return ERodzajTransakcjiVAT.ZakupOpadowPaliw;
 			}
-			num2 = rodzaj.Value;
-			if (num2 == 23)
+			if (rodzaj == 23)
 			{
-				return new ERodzajTransakcjiVAT?(ERodzajTransakcjiVAT.ZakupMetaliszlachetnych);
+				return ERodzajTransakcjiVAT.ZakupMetaliszlachetnych;
 			}
-			num = rodzaj;
-			num2 = 12;
-			if (num.GetValueOrDefault() == num2 & num != null)
+			if (rodzaj == 12)
 			{
-				return new ERodzajTransakcjiVAT?(ERodzajTransakcjiVAT.MechanizmOdwrotnyObciazeniaUE);
+				return ERodzajTransakcjiVAT.MechanizmOdwrotnyObciazeniaUE;
 			}
-			num = rodzaj;
-			num2 = 2;
-			if (num.GetValueOrDefault() == num2 & num != null)
+			if (rodzaj == 2)
 			{
-				return new ERodzajTransakcjiVAT?(ERodzajTransakcjiVAT.Uslugi);
+				return ERodzajTransakcjiVAT.Uslugi;
 			}
-			num = rodzaj;
-			num2 = 3;
-			if (num.GetValueOrDefault() == num2 & num != null)
+			if (rodzaj == 3)
 			{
-				return new ERodzajTransakcjiVAT?(ERodzajTransakcjiVAT.InneUslugi);
+				return ERodzajTransakcjiVAT.InneUslugi;
 			}
-			num = rodzaj;
-			num2 = 1;
-			if (num.GetValueOrDefault() == num2 & num != null)
+			if (rodzaj == 1)
 			{
-				return new ERodzajTransakcjiVAT?(ERodzajTransakcjiVAT.Pozostale);
+				return ERodzajTransakcjiVAT.Pozostale;
 			}
-			num = rodzaj;
-			num2 = 4;
-			if (num.GetValueOrDefault() == num2 & num != null)
+			if (rodzaj == 4)
 			{
-				return new ERodzajTransakcjiVAT?(ERodzajTransakcjiVAT.TwnMechanizmOdwrotnyObciazeniaIMP);
+				return ERodzajTransakcjiVAT.TwnMechanizmOdwrotnyObciazeniaIMP;
 			}
-			num2 = rodzaj.Value;
-			if (num2 == 7)
+			if (rodzaj == 7)
 			{
-				return new ERodzajTransakcjiVAT?(ERodzajTransakcjiVAT.DostawaTowarowUslug);
+				return ERodzajTransakcjiVAT.DostawaTowarowUslug;
 			}
-			num = rodzaj;
-			num2 = 0;
-			if (num.GetValueOrDefault() == num2 & num != null)
+			if (rodzaj == 0)
 			{
-				return new ERodzajTransakcjiVAT?(ERodzajTransakcjiVAT.TransakcjeTrojkatne);
+				return ERodzajTransakcjiVAT.TransakcjeTrojkatne;
 			}
-			num2 = rodzaj.Value;
-			if (num2 == 8)
+			if (rodzaj == 8)
 			{
-				return new ERodzajTransakcjiVAT?(ERodzajTransakcjiVAT.TransakcjeTrojkatneImport);
+				return ERodzajTransakcjiVAT.TransakcjeTrojkatneImport;
 			}
-			num = rodzaj;
-			num2 = 6;
-			if (num.GetValueOrDefault() == num2 & num != null)
+			if (rodzaj == 6)
 			{
-				return new ERodzajTransakcjiVAT?(ERodzajTransakcjiVAT.ELObslugaNabywcy);
+				return ERodzajTransakcjiVAT.ELObslugaNabywcy;
 			}
-			num = rodzaj;
-			num2 = 2;
-			if (num.GetValueOrDefault() == num2 & num != null)
+			if (rodzaj == 2)
 			{
-				return new ERodzajTransakcjiVAT?(ERodzajTransakcjiVAT.EKOprOdsprzedawca);
+				return ERodzajTransakcjiVAT.EKOprOdsprzedawca;
 			}
-			num2 = rodzaj.Value;
-			if (num2 == 20)
+			if (rodzaj == 20)
 			{
-				return new ERodzajTransakcjiVAT?(ERodzajTransakcjiVAT.UslugiZUE);
+				return ERodzajTransakcjiVAT.UslugiZUE;
 			}
-			num2 = rodzaj.Value;
-			if (num2 == 19)
+			if (rodzaj == 19)
 			{
-				return new ERodzajTransakcjiVAT?(ERodzajTransakcjiVAT.UslugiImport);
+				return ERodzajTransakcjiVAT.UslugiImport;
 			}
-			num = rodzaj;
-			num2 = 3;
-			if (num.GetValueOrDefault() == num2 & num != null)
+			if (rodzaj == 3)
 			{
-				return new ERodzajTransakcjiVAT?(ERodzajTransakcjiVAT.LeasingSamochodu);
+				return ERodzajTransakcjiVAT.LeasingSamochodu;
 			}
 			return null;
 		}
