@@ -17,120 +17,116 @@ namespace zensatia
             {
                 // Logged at the start so a later failure can be tied to this document number.
                 worker?.ReportProgress(0, new WiadomoscLoga("Eksport dokumentu 1 XML [" + suDok.NumerPelny + "]", ERodzajInfo.Sukces));
-                var preDokument1 = new PreDokument();
-                var TypDokumentuGT = TypyDokumentow.ZnajdzTyp(suDok.Typ);
-                bool checked1 = this.uiSettings.EksportDane_DataWystawienia;
-
-                if (checked1)
+                var preDokument = new PreDokument();
+                var typDok = TypyDokumentow.ZnajdzTyp(suDok.Typ);
+                if (uiSettings.EksportDane_DataWystawienia)
                 {
                     try
                     {
                         // The issue date assigned next overwrites this value. The sale date is
                         // kept only when reading DataWystawienia throws.
-                        preDokument1.DataUtworzenia = suDok.DataSprzedazy;
+                        preDokument.DataUtworzenia = suDok.DataSprzedazy;
                     }
-                    catch (Exception ex1)
+                    catch
                     {
                     }
                     try
                     {
-                        preDokument1.DataUtworzenia = suDok.DataWystawienia;
+                        preDokument.DataUtworzenia = suDok.DataWystawienia;
                     }
-                    catch (Exception ex2)
+                    catch
                     {
                     }
                 }
-                bool checked2 = this.uiSettings.EksportDane_DataMagazynowa;
-                if (checked2)
+                if (uiSettings.EksportDane_DataMagazynowa)
                 {
                     try
                     {
                         // The delivery completion date assigned next overwrites this value. The
                         // warehouse date is kept only when reading DataZakonczeniaDostawy throws.
-                        preDokument1.DataDostawy = suDok.DataMagazynowa;
+                        preDokument.DataDostawy = suDok.DataMagazynowa;
                     }
-                    catch (Exception ex3)
+                    catch
                     {
                     }
                     try
                     {
-                        preDokument1.DataDostawy = suDok.DataZakonczeniaDostawy;
+                        preDokument.DataDostawy = suDok.DataZakonczeniaDostawy;
                     }
-                    catch (Exception ex4)
+                    catch
                     {
                     }
                 }
                 try
                 {
-                    preDokument1.Waluta = suDok.WalutaSymbol;
-                    preDokument1.WalutaKurs = suDok.WalutaKurs;
+                    preDokument.Waluta = suDok.WalutaSymbol;
+                    preDokument.WalutaKurs = suDok.WalutaKurs;
                 }
-                catch (Exception ex5)
+                catch
                 {
                 }
                 try
                 {
-                    preDokument1.Podtytul = suDok.Podtytul;
+                    preDokument.Podtytul = suDok.Podtytul;
                 }
-                catch (Exception ex6)
+                catch
                 {
                 }
                 try
                 {
-                    preDokument1.PodzielonaPlatnosc = suDok.PodzielonaPlatnosc;
+                    preDokument.PodzielonaPlatnosc = suDok.PodzielonaPlatnosc;
                 }
-                catch (Exception ex7)
+                catch
                 {
                 }
                 try
                 {
-                    preDokument1.MetodaKasowa = suDok.MetodaKasowa;
+                    preDokument.MetodaKasowa = suDok.MetodaKasowa;
                 }
-                catch (Exception ex8)
+                catch
                 {
                 }
                 try
                 {
-                    preDokument1.LiczonyOdNetto = suDok.LiczonyOdCenNetto;
+                    preDokument.LiczonyOdNetto = suDok.LiczonyOdCenNetto;
                 }
-                catch (Exception ex9)
+                catch
                 {
                 }
                 try
                 {
                     // If no category matches the ID, Kategoria is left unset.
-                    var q1 = this.kategorieDokumentow.Where(k => k.ID == suDok.KategoriaId);
-                    KategoriaDokumentu kategoriaDokumentu = q1.FirstOrDefault();
+                    KategoriaDokumentu kategoriaDokumentu = kategorieDokumentow.FirstOrDefault(k => k.ID == suDok.KategoriaId);
                     if (kategoriaDokumentu != null)
                     {
-                        preDokument1.Kategoria = kategoriaDokumentu.Nazwa;
+                        preDokument.Kategoria = kategoriaDokumentu.Nazwa;
                     }
                 }
-                catch (Exception ex10)
+                catch
                 {
                 }
 
                 // If no warehouse is found, the symbol stays null rather than failing.
-                preDokument1.Magazyn = ((PobierzMagazynDokumentu(suDok)?.Symbol));
-                preDokument1.Uwagi = suDok.Uwagi;
-                preDokument1.Numer = suDok.Numer;
-                preDokument1.NumerZewnetrzny = suDok.NumerOryginalny;
-                preDokument1.NumerPelny = suDok.NumerPelny;
+                preDokument.Magazyn = PobierzMagazynDokumentu(suDok)?.Symbol;
+                preDokument.Uwagi = suDok.Uwagi;
+                preDokument.Numer = suDok.Numer;
+                preDokument.NumerZewnetrzny = suDok.NumerOryginalny;
+                preDokument.NumerPelny = suDok.NumerPelny;
 
                 // Value throws when the type has no neutral mapping. Nothing here catches that, so
                 // the document fails.
-                preDokument1.TypDokumentu = TypyDokumentow.ZnajdzTyp_PreEncje(suDok.Typ).Value;
+                preDokument.TypDokumentu = TypyDokumentow.ZnajdzTyp_PreEncje(suDok.Typ).Value;
 
                 // Correction documents replace the external number set above with the full number
                 // of the document they correct. A maintainer reading the earlier NumerZewnetrzny
                 // assignment should know it does not survive for FSk and FZk.
                 if (suDok.Typ == TypyDokumentow.FSk.Typ_GT || suDok.Typ == TypyDokumentow.FZk.Typ_GT)
                 {
-                    preDokument1.NumerZewnetrzny = suDok.DoDokumentuNumerPelny;
+                    preDokument.NumerZewnetrzny = suDok.DoDokumentuNumerPelny;
                 }
 
                 // Payment data is read only for document types that carry a payment.
-                if (TypDokumentuGT.MaPlatnosc())
+                if (typDok.MaPlatnosc())
                 {
                     try
                     {
@@ -142,11 +138,11 @@ namespace zensatia
                         // idPlatnosci stays -1.
                         if (!DBNull.Value.Equals(suDok.PlatnoscGotowkaKwota) && suDok.PlatnoscGotowkaKwota > 0)
                         {
-                            preDokument1.RodzajPlatnosci = "Gotówka";
+                            preDokument.RodzajPlatnosci = "Gotówka";
                         }
                         else if (!DBNull.Value.Equals(suDok.PlatnoscPrzelewKwota) && suDok.PlatnoscPrzelewKwota > 0)
                         {
-                            preDokument1.RodzajPlatnosci = "Przelew";
+                            preDokument.RodzajPlatnosci = "Przelew";
                         }
                         else if (!DBNull.Value.Equals(suDok.PlatnoscKartaId) && suDok.PlatnoscKartaKwota > 0)
                         {
@@ -163,15 +159,14 @@ namespace zensatia
 
                         if (idPlatnosci > 0)
                         {
-                            var q2 = this.formyPlatnosci.Where(f => f.ID == idPlatnosci);
                             // First throws when no payment form has this ID. The outer catch then
                             // swallows it, so the payment kind stays unset and the export carries
                             // on.
-                            var formaPlatnosci = q2.First();
-                            preDokument1.RodzajPlatnosci = formaPlatnosci.Nazwa;
+                            var formaPlatnosci = formyPlatnosci.First(f => f.ID == idPlatnosci);
+                            preDokument.RodzajPlatnosci = formaPlatnosci.Nazwa;
                             // The due date always comes from the credit term, even when the chosen
                             // form is card or instalments.
-                            preDokument1.TerminPlatnosci = suDok.PlatnoscKredytTermin;
+                            preDokument.TerminPlatnosci = suDok.PlatnoscKredytTermin;
                         }
                         else
                         {
@@ -180,30 +175,30 @@ namespace zensatia
                             // fill a name not yet set, so cash 50 with card 30 stays "Gotówka".
                             try
                             {
-                                preDokument1.TerminPlatnosci = suDok.PlatnoscKredytTermin;
+                                preDokument.TerminPlatnosci = suDok.PlatnoscKredytTermin;
 
-                                if (preDokument1.RodzajPlatnosci == null)
+                                if (preDokument.RodzajPlatnosci == null)
                                 {
                                     if (!DBNull.Value.Equals(suDok.PlatnoscKartaKwota) && suDok.PlatnoscKartaKwota > 0)
                                     {
-                                        preDokument1.RodzajPlatnosci = "Karta";
+                                        preDokument.RodzajPlatnosci = "Karta";
                                     }
                                     else if (!DBNull.Value.Equals(suDok.PlatnoscKredytKwota) && suDok.PlatnoscKredytKwota > 0)
                                     {
-                                        preDokument1.RodzajPlatnosci = "Kredyt kupiecki";
+                                        preDokument.RodzajPlatnosci = "Kredyt kupiecki";
                                     }
                                     else if (!DBNull.Value.Equals(suDok.PlatnoscRatyKwota) && suDok.PlatnoscRatyKwota > 0)
                                     {
-                                        preDokument1.RodzajPlatnosci = "Raty";
+                                        preDokument.RodzajPlatnosci = "Raty";
                                     }
                                 }
                             }
-                            catch (Exception ex24)
+                            catch
                             {
                             }
                         }
                     }
-                    catch (Exception ex25)
+                    catch
                     {
                     }
                 }
@@ -213,17 +208,17 @@ namespace zensatia
                     // From here on, a read failure aborts the whole document. Earlier fields only
                     // swallow their errors.
                     if (DBNull.Value.Equals(suDok.KontrahentId) == false)
-                        preDokument1.Klient = this.PobierzKh_PreKlient(suDok.KontrahentId);
+                        preDokument.Klient = PobierzKh_PreKlient(suDok.KontrahentId);
                 }
-                catch (Exception ex26)
+                catch (Exception ex)
                 {
-                    throw new Exception("Błąd podczas wczytywania danych sprzedawcy z Subiekta: " + ex26.Message);
+                    throw new Exception("Błąd podczas wczytywania danych sprzedawcy z Subiekta: " + ex.Message);
                 }
                 try
                 {
                     // AdresDostawyId is only a presence test. The address key is fetched through
                     // the document identifier. A key of zero or below leaves AdresDostawy unset.
-                    if (!DBNull.Value.Equals((object)suDok.AdresDostawyId))
+                    if (!DBNull.Value.Equals(suDok.AdresDostawyId))
                     {
                         var id = PobierzIdhAdresuDostawy(suDok.Identyfikator);
 
@@ -231,39 +226,39 @@ namespace zensatia
                         {
                             AddressData adresDostawy = PobierzAdresDostawy(id);
                             AddressDataExt addressDataExt = new AddressDataExt(adresDostawy);
-                            preDokument1.AdresDostawy = addressDataExt.GetAsPreAdres();
+                            preDokument.AdresDostawy = addressDataExt.GetAsPreAdres();
                         }
                     }
                 }
-                catch (Exception ex27)
+                catch (Exception ex)
                 {
-                    throw new Exception("Błąd podczas wczytywania danych dostawy z Subiekta: " + ex27.Message);
+                    throw new Exception("Błąd podczas wczytywania danych dostawy z Subiekta: " + ex.Message);
                 }
 
                 try
                 {
-                    preDokument1.RodzajTransakcjiVAT = PobierzRodzajTransakcjiVAT(suDok.TransakcjaRodzajOperacjiVat);
+                    preDokument.RodzajTransakcjiVAT = PobierzRodzajTransakcjiVAT(suDok.TransakcjaRodzajOperacjiVat);
                 }
-                catch (Exception ex28)
+                catch (Exception ex)
                 {
-                    throw new Exception("Błąd podczas wczytywania rodzaju transakcji VAT: " + ex28.Message);
+                    throw new Exception("Błąd podczas wczytywania rodzaju transakcji VAT: " + ex.Message);
                 }
 
                 try
                 {
                     // A missing transaction code gives null through the null-conditional access.
-                    preDokument1.KodRodzajuTransakcji = suDok.TransakcjaKod?.Value;
+                    preDokument.KodRodzajuTransakcji = suDok.TransakcjaKod?.Value;
                 }
-                catch (Exception ex29)
+                catch
                 {
                 }
 
-                preDokument1.WartoscPoRabacieBrutto = suDok.WartoscBrutto;
-                preDokument1.WartoscPoRabacieNetto = suDok.WartoscNetto;
+                preDokument.WartoscPoRabacieBrutto = suDok.WartoscBrutto;
+                preDokument.WartoscPoRabacieNetto = suDok.WartoscNetto;
 
                 // Paid amount is gross minus what is still due. For example, gross 123.00 with
                 // 23.00 due gives 100.00 paid.
-                preDokument1.WartoscWplacona = suDok.WartoscBrutto - suDok.KwotaDoZaplaty;
+                preDokument.WartoscWplacona = suDok.WartoscBrutto - suDok.KwotaDoZaplaty;
 
                 var pozycje = suDok.Pozycje;
                 SuPozycja poz = null;
@@ -273,7 +268,7 @@ namespace zensatia
                 {
                     // Cancelling stops the loop, and the document is returned with only the items
                     // read so far.
-                    if ((this.worker?.CancellationPending ?? false))
+                    if (worker?.CancellationPending ?? false)
                         break;
 
                     // Correction items export their values after the correction, not the
@@ -303,24 +298,22 @@ namespace zensatia
                             prePozycja.WartoscCalejPozycjiNetto = suPozycjaKorekty.WartoscNettoPrzedRabatemPoKorekcie;
                             prePozycja.WartoscCalejPozycjiNettoZRabatem = suPozycjaKorekty.WartoscNettoPoRabaciePoKorekcie;
 
-                            var prePozycja2 = prePozycja;
                             try
                             {
                                 // A missing VAT ID clears the percentage copied above as well as
                                 // the symbol.
                                 if (DBNull.Value.Equals(suPozycjaKorekty.VatIdPoKorekcie))
                                 {
-                                    prePozycja2.Vat = null;
-                                    prePozycja2.VatSymbol = null;
+                                    prePozycja.Vat = null;
+                                    prePozycja.VatSymbol = null;
                                 }
                                 else
                                 {
-                                    var q4 = this.stawkiVat.Where(x => ((x.ID == suPozycjaKorekty.VatIdPoKorekcie)));
-                                    var stawkaVAT = q4.FirstOrDefault();
+                                    var stawkaVAT = stawkiVat.FirstOrDefault(x => x.ID == suPozycjaKorekty.VatIdPoKorekcie);
                                     if (stawkaVAT != null)
                                     {
-                                        prePozycja2.VatSymbol = stawkaVAT.Symbol;
-                                        prePozycja2.Vat = stawkaVAT.Stawka;
+                                        prePozycja.VatSymbol = stawkaVAT.Symbol;
+                                        prePozycja.Vat = stawkaVAT.Stawka;
                                     }
                                     else
                                     {
@@ -331,49 +324,47 @@ namespace zensatia
                                     }
                                 }
                             }
-                            catch (Exception ex32)
+                            catch (Exception ex)
                             {
-                                this.worker?.ReportProgress(0, new WiadomoscLoga("Błąd podczas pobierania symbolu stawki VAT: " + ex32.Message, ERodzajInfo.Blad));
+                                worker?.ReportProgress(0, new WiadomoscLoga("Błąd podczas pobierania symbolu stawki VAT: " + ex.Message, ERodzajInfo.Blad));
                             }
                             try
                             {
                                 prePozycja.KodDostawy = suPozycjaKorekty.KodDostawy;
                             }
-                            catch (Exception ex33)
+                            catch
                             {
                             }
                             try
                             {
                                 prePozycja.OpisPozycji = suPozycjaKorekty.OpisPoKorekcie;
                             }
-                            catch (Exception ex34)
+                            catch
                             {
                             }
 
-                            var prePozycja3 = prePozycja;
 
                             // Without a product ID the item gets a new product holding only the
                             // free-text name, if one is present.
                             if (DBNull.Value.Equals(suPozycjaKorekty.TowarId) == false)
                             {
-                                prePozycja3.Towar = this.PobierzTw(suPozycjaKorekty.TowarId);
+                                prePozycja.Towar = PobierzTw(suPozycjaKorekty.TowarId);
                             }
                             else
                             {
                                 prePozycja.Towar = new PreTowar();
                                 if (DBNull.Value.Equals(suPozycjaKorekty.TowarNazwa) == false)
                                 {
-                                    var tmpProdukt = prePozycja.Towar;
-                                    tmpProdukt.Nazwa = suPozycjaKorekty.TowarNazwa;
+                                    prePozycja.Towar.Nazwa = suPozycjaKorekty.TowarNazwa;
                                 }
                             }
-                            preDokument1.Produkty.Add(prePozycja);
+                            preDokument.Produkty.Add(prePozycja);
                         }
-                        catch (Exception ex35)
+                        catch (Exception ex)
                         {
                             // Any other failure on one item aborts the whole document. The message
                             // carries the item label.
-                            throw new Exception("Błąd podczas eksportu pozycji [" + pozLp + "]:" + ex35.Message);
+                            throw new Exception("Błąd podczas eksportu pozycji [" + pozLp + "]:" + ex.Message);
                         }
                     }
                     else
@@ -398,22 +389,20 @@ namespace zensatia
                             prePozycja.WartoscCalejPozycjiNetto = poz.WartoscNettoPrzedRabatem;
                             prePozycja.WartoscCalejPozycjiNettoZRabatem = poz.WartoscNettoPoRabacie;
 
-                            var prePozycja2 = prePozycja;
                             try
                             {
                                 if (DBNull.Value.Equals(poz.VatId))
                                 {
-                                    prePozycja2.Vat = null;
-                                    prePozycja2.VatSymbol = null;
+                                    prePozycja.Vat = null;
+                                    prePozycja.VatSymbol = null;
                                 }
                                 else
                                 {
-                                    var q3 = this.stawkiVat.Where(x => (x.ID == poz.VatId));
-                                    var stawkaVAT = q3.FirstOrDefault();
+                                    var stawkaVAT = stawkiVat.FirstOrDefault(x => x.ID == poz.VatId);
                                     if (stawkaVAT != null)
                                     {
-                                        prePozycja2.VatSymbol = stawkaVAT.Symbol;
-                                        prePozycja2.Vat = stawkaVAT.Stawka;
+                                        prePozycja.VatSymbol = stawkaVAT.Symbol;
+                                        prePozycja.Vat = stawkaVAT.Stawka;
                                     }
                                     else
                                     {
@@ -424,54 +413,52 @@ namespace zensatia
                                     }
                                 }
                             }
-                            catch (Exception ex30)
+                            catch (Exception ex)
                             {
-                                this.worker?.ReportProgress(0, new WiadomoscLoga("Błąd podczas pobierania symbolu stawki VAT: " + ex30.Message, ERodzajInfo.Blad));
+                                worker?.ReportProgress(0, new WiadomoscLoga("Błąd podczas pobierania symbolu stawki VAT: " + ex.Message, ERodzajInfo.Blad));
                             }
                             try
                             {
                                 prePozycja.KodDostawy = poz.KodDostawy;
                             }
-                            catch (Exception ex31)
+                            catch
                             {
                             }
                             try
                             {
                                 prePozycja.OpisPozycji = poz.Opis;
                             }
-                            catch (Exception ex32)
+                            catch
                             {
                             }
 
-                            var prePozycja3 = prePozycja;
                             if (DBNull.Value.Equals(poz.TowarId) == false)
                             {
-                                prePozycja3.Towar = this.PobierzTw(poz.TowarId);
+                                prePozycja.Towar = PobierzTw(poz.TowarId);
                             }
                             else
                             {
                                 prePozycja.Towar = new PreTowar();
                                 if (DBNull.Value.Equals(poz.TowarNazwa) == false)
                                 {
-                                    var tmpProdukt = prePozycja.Towar;
-                                    tmpProdukt.Nazwa = poz.TowarNazwa;
+                                    prePozycja.Towar.Nazwa = poz.TowarNazwa;
                                 }
                             }
-                            preDokument1.Produkty.Add(prePozycja);
+                            preDokument.Produkty.Add(prePozycja);
                         }
-                        catch (Exception ex33)
+                        catch (Exception ex)
                         {
                             // Any other failure on one item aborts the whole document. The message
                             // carries the item label.
-                            throw new Exception("Błąd podczas eksportu pozycji [" + pozLp + "]:" + ex33.Message);
+                            throw new Exception("Błąd podczas eksportu pozycji [" + pozLp + "]:" + ex.Message);
                         }
                     }
                 }
-                return preDokument1;
+                return preDokument;
             }
-            catch (Exception ex34)
+            catch (Exception ex)
             {
-                throw ex34;
+                throw ex;
             }
         }
     }
