@@ -183,7 +183,7 @@ namespace zensatia
                         string licznik = i.ToString();
                         try
                         {
-                            DocumentItem item = new DocumentItem();
+                            DocumentItem item;
 
                             if (subDok.Typ == TypyDokumentow.FSk.Typ_GT || subDok.Typ == TypyDokumentow.FZk.Typ_GT)//korekta
                             {
@@ -193,7 +193,7 @@ namespace zensatia
 
                                 // Correction lines carry the after-correction values, not the
                                 // differences.
-                                DocumentItem item_Kor = new DocumentItem
+                                item = new DocumentItem
                                 {
                                     Amount = pozKor.WartoscNettoPoRabaciePoKorekcie,
                                     AmountWithTax = pozKor.WartoscBruttoPoRabaciePoKorekcie,
@@ -207,7 +207,6 @@ namespace zensatia
                                     UnitPriceAfterDiscount = pozKor.CenaNettoPoRabaciePoKorekcie,
                                     UnitPriceWithTaxAfterDiscount = pozKor.CenaBruttoPoRabaciePoKorekcie
                                 };
-                                item = item_Kor;
                                 try { item.CodeCN = pozKor.TowarKodCN; } catch { }
                                 try { item.Description = pozKor.OpisPoKorekcie; } catch { }
 
@@ -273,7 +272,7 @@ namespace zensatia
                                 poz = pozs[i];
                                 licznik = poz.Lp + ". " + poz.TowarSymbol;
 
-                                DocumentItem item_FK = new DocumentItem
+                                item = new DocumentItem
                                 {
                                     Amount = poz.WartoscNettoPoRabacie,
                                     AmountWithTax = poz.WartoscBruttoPoRabacie,
@@ -287,7 +286,6 @@ namespace zensatia
                                     UnitPriceAfterDiscount = poz.CenaNettoPoRabacie,
                                     UnitPriceWithTaxAfterDiscount = poz.CenaBruttoPoRabacie
                                 };
-                                item = item_FK;
                                 try { item.CodeCN = poz.TowarKodCN; } catch { }
                                 try { item.Description = poz.Opis; } catch { }
                                 try

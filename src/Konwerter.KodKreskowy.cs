@@ -18,7 +18,7 @@ namespace zensatia
 			{
 				// Only the first row is read; a DBNull value yields "" via ToString, and a missing
 				// row keeps the initial empty string.
-				kodKreskowy = ((object)rst.Fields["tw_PodstKodKresk"].Value)?.ToString();
+				kodKreskowy = rst.Fields["tw_PodstKodKresk"].Value?.ToString();
 				break;
 			}
 

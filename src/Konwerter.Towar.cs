@@ -20,8 +20,7 @@ namespace zensatia
 
             try
             {
-                dynamic cel = twManager.Wczytaj(idTw);
-                tw = (dynamic)cel;
+                tw = twManager.Wczytaj(idTw);
 
                 towar = new PreTowar
                 {

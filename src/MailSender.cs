@@ -56,7 +56,7 @@ namespace zensatia
                 // Recipients are comma-separated. Split never returns an empty array, so the
                 // length check below does not catch an empty string; blank entries are skipped in
                 // the loop instead.
-                string[] mail = email.Split(Convert.ToChar(","));
+                string[] mail = email.Split(',');
                 if (mail.Length == 0)
                     throw new Exception("Nie wskazano żadnego maila odbiorcy");
                 // Disposing the message and its parts closes the attached files' streams.

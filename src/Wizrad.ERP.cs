@@ -368,7 +368,7 @@ namespace zensatia
             {
 
                 // The cast assumes dok_Id comes back as a boxed int.
-                idDoks.Add(((int)(rs.Fields["dok_Id"].Value)));
+                idDoks.Add((int)rs.Fields["dok_Id"].Value);
                 rs.MoveNext();
             }
 
@@ -468,7 +468,7 @@ namespace zensatia
 
             while (!rs.EOF)
             {
-                nazwa = ((int)(rs.Fields["kh_Id"].Value));
+                nazwa = (int)rs.Fields["kh_Id"].Value;
                 break;
             }
             rs.Close();
@@ -561,9 +561,8 @@ namespace zensatia
                 var tmp_nr_lokalu = rs.Fields["adr_NrLokalu"].Value.ToString();
                 // The unit number is appended only when present, e.g. house "12" and unit "3" give
                 // "12/3", and with no unit just "12".
-                AddressData.StreetNumber = string.IsNullOrWhiteSpace(tmp_nr_lokalu) == true ? tmp_nr_domu : tmp_nr_domu + "/" + tmp_nr_lokalu;
+                AddressData.StreetNumber = string.IsNullOrWhiteSpace(tmp_nr_lokalu) ? tmp_nr_domu : tmp_nr_domu + "/" + tmp_nr_lokalu;
                 AddressData.TaxID = rs.Fields["adr_NIP"].Value.ToString();
-                AddressData.City = rs.Fields["adr_Miejscowosc"].Value.ToString();
                 break;
             }
             rs.Close();

@@ -110,7 +110,7 @@ namespace zensatia
                         string numerDokSafe = $"ID: {dokIds[i]}";
                         try
                         {
-                            dok = (InsERT.SuDokument)SuDokMan.Wczytaj(dokIds[i]);
+                            dok = SuDokMan.Wczytaj(dokIds[i]);
                             numerDokSafe = dok.NumerPelny;
                             DateTime? dataeksportu = null;
                             // This probe only warns that the document type lacks the custom field;
@@ -339,12 +339,10 @@ namespace zensatia
                         }
                         finally
                         {
-                            decimal dec_iter = 0;
                             // Percentage after this document, e.g. 3 of 8 gives 0.375 and then 37;
                             // decimal math avoids integer division collapsing to 0, and
                             // dokIds.Count is greater than 0 here.
-                            dec_iter = Decimal.Divide((i + 1), dokIds.Count);
-                            int procent_int = decimal.ToInt32((dec_iter * 100));
+                            int procent_int = decimal.ToInt32(Decimal.Divide(i + 1, dokIds.Count) * 100);
                             backgroundWorker1.ReportProgress(procent_int);
                             try
                             {
@@ -493,10 +491,6 @@ namespace zensatia
             if (Zatrzymano)
             {
                 DodajLog(new WiadomoscLoga("Operację zatrzymano", ERodzajInfo.Ostrzezenie));
-            }
-            else
-            {
-                var ile = dokIds.Count;
             }
         }
     }

@@ -41,7 +41,7 @@ namespace zensatia
                     {
                         XmlSerializer xmlSerializer = new XmlSerializer(typeof(UstawieniaUI));
                         using (FileStream fileStream = new FileStream(UstawieniaGlobalne.SciezkaUstawienUI, FileMode.Create))
-                            xmlSerializer.Serialize((Stream)fileStream, uiSettings);
+                            xmlSerializer.Serialize(fileStream, uiSettings);
                     }
                 }
                 catch (Exception ex)
@@ -62,7 +62,7 @@ namespace zensatia
                         // Deserialization replaces uiSettings, so every control below reflects the
                         // file, not the defaults. If it throws, uiSettings keeps its previous
                         // value and the mail block after the outer catch still reads from it.
-                        uiSettings = (UstawieniaUI)xmlSerializer.Deserialize((Stream)fileStream);
+                        uiSettings = (UstawieniaUI)xmlSerializer.Deserialize(fileStream);
 
                         checkBoxTimer.Checked = uiSettings.UruchamiajEksportAutomatycznie;
                         numericUpDownAutoImport.Value = uiSettings.UruchamiajEksportAutomatycznie_Minuty;
@@ -474,7 +474,7 @@ namespace zensatia
                 // file may be left partial, and the empty catch below hides that; the next load
                 // would then fail to deserialize.
                 using (FileStream fileStream = new FileStream(UstawieniaGlobalne.SciezkaUstawienUI, FileMode.Create))
-                    xmlSerializer.Serialize((Stream)fileStream, uiSettings);
+                    xmlSerializer.Serialize(fileStream, uiSettings);
             }
             catch (Exception)
             {
@@ -492,9 +492,7 @@ namespace zensatia
             string ip = "nie pobrano";
             try
             {
-
-                string otrzymaneIp = await Task.Run(() => ApiZenrilor.GetPublicIP());
-                ip = otrzymaneIp;
+                ip = await Task.Run(() => ApiZenrilor.GetPublicIP());
             }
             catch
             {
