@@ -2269,9 +2269,9 @@ namespace zensatia
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Eksporter dokumentów z Subiekta GT";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Wizrad_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Wizrad_FormClosed);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.Wizrad_Load);
             this.Resize += new System.EventHandler(this.Wizrad_Resize);
             this.groupBox2.ResumeLayout(false);
             this.tabControl1.ResumeLayout(false);

@@ -137,7 +137,7 @@ namespace zensatia
 
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void Wizrad_Load(object sender, EventArgs e)
         {
             if (demo == true)
             {
@@ -172,7 +172,7 @@ namespace zensatia
 
             try
             {
-                Pobierzkategorie(false);
+                PobierzKategorie(false);
             }
             catch (Exception ex)
             {

@@ -213,7 +213,7 @@ namespace zensatia
                                         }
                                         // The PDF path is built from numerDokSafe, which at this
                                         // point holds the document's full number.
-                                        string pelnaSciezka = zapisz.Zapisz_Dysk_PojdynczyPdf_Path(numerDokSafe);
+                                        string pelnaSciezka = zapisz.Zapisz_Dysk_PojedynczyPdf_Path(numerDokSafe);
                                         string nazwaPliku = Path.GetFileName(pelnaSciezka);
                                         try
                                         {

@@ -40,7 +40,7 @@ namespace zensatia
         /// <summary>
         /// Loads the document categories, "Brak" first, as PobierzMagazyny does the warehouses.
         /// </summary>
-        private void Pobierzkategorie(bool odswiez)
+        private void PobierzKategorie(bool odswiez)
         {
             kategorie = Konwerter.PobierzKategorieDokumentow(subConn);
         }
@@ -344,7 +344,7 @@ namespace zensatia
         /// <summary>
         /// Fields without their own handler, such as the passwords, are saved on closing too.
         /// </summary>
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void Wizrad_FormClosing(object sender, FormClosingEventArgs e)
         {
             timer1.Stop();
             UI_ZapiszUstawienia();

@@ -74,7 +74,7 @@ namespace zensatia
         /// Only builds the target path and makes sure the folder exists, so a PDF writer elsewhere
         /// can create the file. Folder errors are thrown to the caller, not logged.
         /// </summary>
-        public string Zapisz_Dysk_PojdynczyPdf_Path(string nazwaPliku) {
+        public string Zapisz_Dysk_PojedynczyPdf_Path(string nazwaPliku) {
             string fileName = (uiSettings.NieNadpisujPlikow ? DateTimeOffset.UtcNow.ToString("yyyyMMddHHmmss") + "_" : "") + Funkcje.CzyscDlaNazwyPliku(nazwaPliku) + ".pdf";
             SprawdzFolder(uiSettings.EksportDysk_Folder);
             return uiSettings.EksportDysk_Folder + @"\" + fileName;
