@@ -274,24 +274,24 @@ namespace zensatia
                     // The delivery columns stay empty unless the document has a delivery address
                     // id and the looked-up handle is positive. The nine cells are always written,
                     // so the layout stays fixed.
-                    AddressData firma = new AddressData();
+                    AddressData adresDostawy = new AddressData();
                     if (!DBNull.Value.Equals(suDok.AdresDostawyId))
                     {
                         // The handle is looked up from the document identifier, not from
                         // AdresDostawyId.
                         var idh = PobierzIdhAdresuDostawy(suDok.Identyfikator);
                         if (idh > 0)
-                            firma = PobierzAdresDostawy(idh);
+                            adresDostawy = PobierzAdresDostawy(idh);
                     }
-                    exWs.Cells[row, col++].Value = firma.CompanyName;
-                    exWs.Cells[row, col++].Value = firma.TaxID;
-                    exWs.Cells[row, col++].Value = firma.Street;
-                    exWs.Cells[row, col++].Value = firma.StreetNumber;
-                    exWs.Cells[row, col++].Value = firma.PostCode;
-                    exWs.Cells[row, col++].Value = firma.City;
-                    exWs.Cells[row, col++].Value = firma.Country;
-                    exWs.Cells[row, col++].Value = firma.Email;
-                    exWs.Cells[row, col++].Value = firma.Phone;
+                    exWs.Cells[row, col++].Value = adresDostawy.CompanyName;
+                    exWs.Cells[row, col++].Value = adresDostawy.TaxID;
+                    exWs.Cells[row, col++].Value = adresDostawy.Street;
+                    exWs.Cells[row, col++].Value = adresDostawy.StreetNumber;
+                    exWs.Cells[row, col++].Value = adresDostawy.PostCode;
+                    exWs.Cells[row, col++].Value = adresDostawy.City;
+                    exWs.Cells[row, col++].Value = adresDostawy.Country;
+                    exWs.Cells[row, col++].Value = adresDostawy.Email;
+                    exWs.Cells[row, col++].Value = adresDostawy.Phone;
                 }
                 catch (Exception e)
                 {

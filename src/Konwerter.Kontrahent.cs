@@ -11,49 +11,49 @@ namespace zensatia
         /// </summary>
         AddressDataExt PobierzKh(int idKh)
         {
-            AddressDataExt KH = new AddressDataExt();
-            InsERT.Kontrahent nowyKH = null;
+            AddressDataExt daneKh = new AddressDataExt();
+            InsERT.Kontrahent kh = null;
             try
             {
 
-                nowyKH = khManager.Wczytaj(idKh);
-                KH.Symbol = nowyKH.Symbol;
+                kh = khManager.Wczytaj(idKh);
+                daneKh.Symbol = kh.Symbol;
 
-                if (nowyKH.Osoba)
+                if (kh.Osoba)
                 {
-                    KH.FirstName = nowyKH.OsobaImie;
-                    KH.LastName = nowyKH.OsobaNazwisko;
+                    daneKh.FirstName = kh.OsobaImie;
+                    daneKh.LastName = kh.OsobaNazwisko;
                     // Private persons have no full company name, so first and last name stand in
                     // for it.
-                    KH.CompanyName = nowyKH.OsobaImie + " " + nowyKH.OsobaNazwisko;
+                    daneKh.CompanyName = kh.OsobaImie + " " + kh.OsobaNazwisko;
                 }
                 else
                 {
-                    KH.CompanyName = nowyKH.NazwaPelna;
-                    KH.TaxID = nowyKH.NIP;
+                    daneKh.CompanyName = kh.NazwaPelna;
+                    daneKh.TaxID = kh.NIP;
 
                 }
-                KH.Street = nowyKH.Ulica;
-                string nrDomu = (DBNull.Value.Equals(nowyKH.NrDomu) == false ? nowyKH.NrDomu : "");
-                string nrLokalu = (DBNull.Value.Equals(nowyKH.NrLokalu) == false ? nowyKH.NrLokalu : "");
+                daneKh.Street = kh.Ulica;
+                string nrDomu = (DBNull.Value.Equals(kh.NrDomu) == false ? kh.NrDomu : "");
+                string nrLokalu = (DBNull.Value.Equals(kh.NrLokalu) == false ? kh.NrLokalu : "");
                 // The flat number is appended only when present: "12" and "4" give "12/4", and an
                 // empty flat leaves "12".
-                KH.StreetNumber = String.IsNullOrWhiteSpace(nrLokalu) ? nrDomu : nrDomu + "/" + nrLokalu;
-                KH.PostCode = nowyKH.KodPocztowy;
-                KH.City = nowyKH.Miejscowosc;
-                KH.Country = (DBNull.Value.Equals(nowyKH.Panstwo) ? "" : ZnajdzPanstwo(nowyKH.Panstwo));
+                daneKh.StreetNumber = String.IsNullOrWhiteSpace(nrLokalu) ? nrDomu : nrDomu + "/" + nrLokalu;
+                daneKh.PostCode = kh.KodPocztowy;
+                daneKh.City = kh.Miejscowosc;
+                daneKh.Country = (DBNull.Value.Equals(kh.Panstwo) ? "" : ZnajdzPanstwo(kh.Panstwo));
                 // Email is read in its own try, so a failure here keeps the address already
                 // mapped.
-                try { KH.Email = nowyKH.Email; } catch { }
+                try { daneKh.Email = kh.Email; } catch { }
                 }
             catch(Exception)
             { }
             finally {
                 try
                 {
-                    // If loading failed, nowyKH is still null, and the resulting exception is
+                    // If loading failed, kh is still null, and the resulting exception is
                     // swallowed here.
-                    nowyKH.Zamknij();
+                    kh.Zamknij();
                 }
                 catch
                 {
@@ -62,8 +62,8 @@ namespace zensatia
 
 
             }
-            KH.ClearData();
-            return KH;
+            daneKh.ClearData();
+            return daneKh;
         }
         PreKlient PobierzKh_MojaFirma()
         {

@@ -153,7 +153,7 @@ namespace zensatia
             row++;
             column = 1;
             SuDokument dok = null;
-            SuPozycje poz1;
+            SuPozycje pozycje;
             SuPozycja poz;
 
             #region Dane
@@ -427,14 +427,14 @@ namespace zensatia
 
                     #region Pozycje
 
-                    poz1 = dok.Pozycje;
+                    pozycje = dok.Pozycje;
                     poz = null;
                     // The document's columns occupy 1 to columnChk-1 in rowChk. Each item starts
                     // writing at columnChk.
                     int columnChk = column;
                     int rowChk = row;
                     // Pozycje is indexed from 1 to Liczba inclusive.
-                    for (int i = 1; i <= poz1.Liczba; i++)
+                    for (int i = 1; i <= pozycje.Liczba; i++)
                     {
                         // Cancelling between items leaves the document partly written, but it is
                         // still closed in finally.
@@ -447,7 +447,7 @@ namespace zensatia
                         if (row > rowChk)
                             KopiujWierszDaneDokumentu(ws1, columnChk - 1, rowChk, row);
 
-                        poz = poz1[i];
+                        poz = pozycje[i];
 
                         if (uiSettings.EksportDane_RodzajKartoteki)
                         {

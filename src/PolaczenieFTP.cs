@@ -112,13 +112,13 @@ namespace zensatia
                     using (WebClient client = new KlientFtp(FTP_SSL))
                     {
                         client.Credentials = new NetworkCredential(FTP_Uzytkownik, FTP_Haslo);
-                        byte[] bites = client.DownloadData($"{ConnectionPath()}/{nazwaPliku}");
+                        byte[] dane = client.DownloadData($"{ConnectionPath()}/{nazwaPliku}");
                         Directory.CreateDirectory($"{Path.GetTempPath()}{FolderTemp}");
                         // Resolves the local target and rejects names that escape the temp folder.
                         string path = SciezkaWKatalogu($"{Path.GetTempPath()}{FolderTemp}", nazwaPliku);
                         using (FileStream stream = File.Create(path))
                         {
-                            stream.Write(bites, 0, bites.Length);
+                            stream.Write(dane, 0, dane.Length);
                             stream.Close();
                             return path;
                         }
@@ -139,12 +139,12 @@ namespace zensatia
                 using (WebClient client = new KlientFtp(FTP_SSL))
                 {
                     client.Credentials = new NetworkCredential(FTP_Uzytkownik, FTP_Haslo);
-                    byte[] a = client.DownloadData($"{ConnectionPath()}/{nazwaPliku}");
+                    byte[] dane = client.DownloadData($"{ConnectionPath()}/{nazwaPliku}");
                     Directory.CreateDirectory($"{Path.GetTempPath()}{FolderTemp}\\import");
                     string path = SciezkaWKatalogu($"{Path.GetTempPath()}{FolderTemp}\\import", nazwaPliku);
                     using (FileStream stream = File.Create(path))
                     {
-                        stream.Write(a, 0, a.Length);
+                        stream.Write(dane, 0, dane.Length);
                         stream.Close();
                         lista.Add(path);
                         return lista;
@@ -157,12 +157,12 @@ namespace zensatia
                 using (WebClient client = new KlientFtp(FTP_SSL))
                 {
                     client.Credentials = new NetworkCredential(FTP_Uzytkownik, FTP_Haslo);
-                    byte[] a = client.DownloadData($"{ConnectionPath()}/{p}");
+                    byte[] dane = client.DownloadData($"{ConnectionPath()}/{p}");
                     Directory.CreateDirectory($"{Path.GetTempPath()}{FolderTemp}\\import");
                     string path = SciezkaWKatalogu($"{Path.GetTempPath()}{FolderTemp}\\import", p);
                     using (FileStream stream = File.Create(path))
                     {
-                        stream.Write(a, 0, a.Length);
+                        stream.Write(dane, 0, dane.Length);
                         stream.Close();
                         lista.Add(path);
                     }

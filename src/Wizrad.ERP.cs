@@ -201,10 +201,10 @@ namespace zensatia
             // only unknown names yields an empty list.
             foreach (var typDok in uiSettings.EksportTypyDok)
             {
-                var x = TypyDokumentow.ZnajdzTyp(typDok);
-                if (x != null)
+                var typGT = TypyDokumentow.ZnajdzTyp(typDok);
+                if (typGT != null)
                 {
-                    typyDokId += x + ",";
+                    typyDokId += typGT + ",";
                 }
             }
 
@@ -345,9 +345,9 @@ namespace zensatia
                         if (idKh < 1)
                             throw new Exception("Nie znaleziono kontrahneta o takim symbolu");
                     }
-                    catch (Exception exxx)
+                    catch (Exception ex)
                     {
-                        throw new Exception("Błąd podczas wyszukiwania kontrahenta o symbolu \"" + uiSettings.EksportKontrahenci_WybranySymbol + "\" - " + exxx.Message);
+                        throw new Exception("Błąd podczas wyszukiwania kontrahenta o symbolu \"" + uiSettings.EksportKontrahenci_WybranySymbol + "\" - " + ex.Message);
                     }
 
                     // A document is matched when the customer is either the payer or the
@@ -436,7 +436,7 @@ namespace zensatia
 
         private string getSymbolKh(int id)
         {
-            string nazwa = "";
+            string symbol = "";
 
             ADODB.Recordset rs = new ADODB.Recordset();
             string sqlCmd = "SELECT kh_Symbol FROM kh__Kontrahent WHERE kh_Id = " + id;
@@ -445,19 +445,19 @@ namespace zensatia
 
             while (!rs.EOF)
             {
-                nazwa = rs.Fields["kh_Symbol"].Value.ToString();
+                symbol = rs.Fields["kh_Symbol"].Value.ToString();
                 break;
             }
             rs.Close();
 
-            return nazwa;
+            return symbol;
         }
 
         private int getIdKh(string symbol)
         {
             // Stays 0 when no customer matches, and callers rely on that value to detect a missing
             // customer.
-            int nazwa = 0;
+            int id = 0;
 
             ADODB.Recordset rs = new ADODB.Recordset();
             // Single quotes are doubled so the symbol stays inside the SQL string literal. A null
@@ -468,18 +468,18 @@ namespace zensatia
 
             while (!rs.EOF)
             {
-                nazwa = (int)rs.Fields["kh_Id"].Value;
+                id = (int)rs.Fields["kh_Id"].Value;
                 break;
             }
             rs.Close();
 
-            return nazwa;
+            return id;
         }
 
 
         private string getEmailKh(int id)
         {
-            string nazwa = "";
+            string email = "";
 
             ADODB.Recordset rs = new ADODB.Recordset();
             string sqlCmd = "SELECT kh_EMail FROM kh__Kontrahent WHERE kh_Id = " + id;
@@ -488,12 +488,12 @@ namespace zensatia
 
             while (!rs.EOF)
             {
-                nazwa = rs.Fields["kh_EMail"].Value.ToString();
+                email = rs.Fields["kh_EMail"].Value.ToString();
                 break;
             }
             rs.Close();
 
-            return nazwa;
+            return email;
         }
 
 
@@ -543,7 +543,7 @@ namespace zensatia
         private AddressData getDanePodmiotu()
         {
 
-            AddressData AddressData = new AddressData();
+            AddressData adres = new AddressData();
 
             ADODB.Recordset rs = new ADODB.Recordset();
             string sqlCmd = "SELECT adr_NazwaPelna, adr_Ulica, adr_NrDomu, adr_NrLokalu, adr_Kod, adr_Miejscowosc, adr_NIP FROM adr__Ewid WHERE adr_TypAdresu=8";
@@ -553,23 +553,23 @@ namespace zensatia
             while (!rs.EOF)
             {
 
-                AddressData.City = rs.Fields["adr_Miejscowosc"].Value.ToString();
-                AddressData.CompanyName = rs.Fields["adr_NazwaPelna"].Value.ToString();
-                AddressData.PostCode = rs.Fields["adr_Kod"].Value.ToString();
-                AddressData.Street = rs.Fields["adr_Ulica"].Value.ToString();
-                var tmp_nr_domu = rs.Fields["adr_NrDomu"].Value.ToString();
-                var tmp_nr_lokalu = rs.Fields["adr_NrLokalu"].Value.ToString();
+                adres.City = rs.Fields["adr_Miejscowosc"].Value.ToString();
+                adres.CompanyName = rs.Fields["adr_NazwaPelna"].Value.ToString();
+                adres.PostCode = rs.Fields["adr_Kod"].Value.ToString();
+                adres.Street = rs.Fields["adr_Ulica"].Value.ToString();
+                var nrDomu = rs.Fields["adr_NrDomu"].Value.ToString();
+                var nrLokalu = rs.Fields["adr_NrLokalu"].Value.ToString();
                 // The unit number is appended only when present, e.g. house "12" and unit "3" give
                 // "12/3", and with no unit just "12".
-                AddressData.StreetNumber = string.IsNullOrWhiteSpace(tmp_nr_lokalu) ? tmp_nr_domu : tmp_nr_domu + "/" + tmp_nr_lokalu;
-                AddressData.TaxID = rs.Fields["adr_NIP"].Value.ToString();
+                adres.StreetNumber = string.IsNullOrWhiteSpace(nrLokalu) ? nrDomu : nrDomu + "/" + nrLokalu;
+                adres.TaxID = rs.Fields["adr_NIP"].Value.ToString();
                 break;
             }
             rs.Close();
             // ClearData runs after the reader is closed and is applied even when no row was found.
-            AddressData.ClearData();
+            adres.ClearData();
 
-            return AddressData;
+            return adres;
         }
 
 

@@ -65,7 +65,7 @@ namespace zensatia
             if (dokIds.Count > 0)
             {
                 Zapisywacz zapisz = new Zapisywacz(backgroundWorker1, uiSettings);
-                Konwerter Konwerter = new Konwerter(demo, backgroundWorker1, uiSettings, subConn, sub.KontrahenciManager, sub.SuDokumentyManager, sub.TowaryManager, getDanePodmiotu());
+                Konwerter konwerter = new Konwerter(demo, backgroundWorker1, uiSettings, subConn, sub.KontrahenciManager, sub.SuDokumentyManager, sub.TowaryManager, getDanePodmiotu());
 
                 // The per-document loop runs when at least one single-file format is enabled for a
                 // target that is itself switched on; && binds tighter than ||, so each pair reads
@@ -104,7 +104,7 @@ namespace zensatia
                         }
 
                         List<string> nazwyPlikow = new List<string>();
-                        KonwerterResult ZlaczoneExcele = null;
+                        KonwerterResult excelDokumentu = null;
                         // Placeholder label for log messages in case Wczytaj throws before the
                         // full number is known.
                         string numerDokSafe = $"ID: {dokIds[i]}";
@@ -151,7 +151,7 @@ namespace zensatia
 
                                 // A single workbook is built and reused by the Excel and CSV
                                 // writers for disk and FTP; it is disposed in the finally block.
-                                ZlaczoneExcele = Konwerter.Pobierz_Jeden_Excel(dok);
+                                excelDokumentu = konwerter.Pobierz_Jeden_Excel(dok);
 
                                 #region Pojedynczy Excel
                                 if (uiSettings.EksportDysk)
@@ -177,7 +177,7 @@ namespace zensatia
                                             // date are left as they are for this document.
                                             break;
                                         }
-                                        string nazwaPliku = zapisz.Zapisz_Dysk_PojedynczyExcel(ZlaczoneExcele.Excel, dok.NumerPelny);
+                                        string nazwaPliku = zapisz.Zapisz_Dysk_PojedynczyExcel(excelDokumentu.Excel, dok.NumerPelny);
 
                                         DodajPlikDoListy(nazwyPlikow, nazwaPliku);
                                     }
@@ -188,7 +188,7 @@ namespace zensatia
                                         {
                                             break;
                                         }
-                                        string nazwaPliku = zapisz.Zapisz_Dysk_PojedynczyCsv(ZlaczoneExcele, dok.NumerPelny);
+                                        string nazwaPliku = zapisz.Zapisz_Dysk_PojedynczyCsv(excelDokumentu, dok.NumerPelny);
 
                                         DodajPlikDoListy(nazwyPlikow, nazwaPliku);
                                     }
@@ -199,7 +199,7 @@ namespace zensatia
                                         {
                                             break;
                                         }
-                                        var preDok = Konwerter.Pobierz_Jeden_PreDokumentXML(dok);
+                                        var preDok = konwerter.Pobierz_Jeden_PreDokumentXML(dok);
                                         var ret = zapisz.Zapisz_Dysk_PreDocument(preDok);
 
                                         DodajPlikDoListy(nazwyPlikow, ret);
@@ -247,7 +247,7 @@ namespace zensatia
                                         {
                                             break;
                                         }
-                                        zapisz.Zapisz_FTP_PojedynczyExcel(ZlaczoneExcele.Excel, dok.NumerPelny);
+                                        zapisz.Zapisz_FTP_PojedynczyExcel(excelDokumentu.Excel, dok.NumerPelny);
                                     }
                                     //CSv
                                     if (uiSettings.EksportFTP_CsvPojedynczy)
@@ -256,7 +256,7 @@ namespace zensatia
                                         {
                                             break;
                                         }
-                                        zapisz.Zapisz_FTP_PojedynczyCsv(ZlaczoneExcele, dok.NumerPelny);
+                                        zapisz.Zapisz_FTP_PojedynczyCsv(excelDokumentu, dok.NumerPelny);
                                     }
                                     //Xml
                                     if (uiSettings.EksportFTP_XmlPojedynczy)
@@ -265,7 +265,7 @@ namespace zensatia
                                         {
                                             break;
                                         }
-                                        var preDok = Konwerter.Pobierz_Jeden_PreDokumentXML(dok);
+                                        var preDok = konwerter.Pobierz_Jeden_PreDokumentXML(dok);
                                         zapisz.Zapisz_FTP_PreDocument(preDok);
                                     }
                                     //Pdf
@@ -346,9 +346,9 @@ namespace zensatia
                             backgroundWorker1.ReportProgress(procent_int);
                             try
                             {
-                                if (ZlaczoneExcele != null)
+                                if (excelDokumentu != null)
                                 {
-                                    ZlaczoneExcele.Excel.Dispose();
+                                    excelDokumentu.Excel.Dispose();
                                 }
                             }
                             catch (Exception ex) { }
@@ -383,7 +383,7 @@ namespace zensatia
                     List<string> nazwyPlikow = new List<string>();
                     // The combined workbook covers every document in dokIds, with no check for
                     // earlier exports or demo limits and no export date written.
-                    var ZlaczoneExcele = Konwerter.Pobierz_Wiele_Excel(dokIds);
+                    var ZlaczoneExcele = konwerter.Pobierz_Wiele_Excel(dokIds);
                     erpLinker_EDI_XML.ErpLinkerDocuments ZlaczoneXmle = null;
                     // The combined XML is built only when a combined XML target is on; otherwise
                     // ZlaczoneXmle stays null and no XML writer is called.
@@ -393,7 +393,7 @@ namespace zensatia
                         && uiSettings.EksportFTP_XmlWiele
                         )
                     {
-                        ZlaczoneXmle = Konwerter.Pobierz_Wiele_ErpLinkerXML(dokIds);
+                        ZlaczoneXmle = konwerter.Pobierz_Wiele_ErpLinkerXML(dokIds);
                     }
 
 

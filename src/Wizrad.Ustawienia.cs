@@ -78,9 +78,9 @@ namespace zensatia
 
                         foreach (ETypDokumentu_HandloMag wybrany in uiSettings.EksportTypyDok)
                         {
-                            WybranyTypDok items = wybraneTypyDok.FirstOrDefault(x => x.TypDok.Typ == wybrany);
-                            if (items != null)
-                                items.Wybrany = true;
+                            WybranyTypDok wpis = wybraneTypyDok.FirstOrDefault(x => x.TypDok.Typ == wybrany);
+                            if (wpis != null)
+                                wpis.Wybrany = true;
                         }
 
                         dataGridViewTypyDokumentow.AutoGenerateColumns = false;
@@ -106,9 +106,9 @@ namespace zensatia
 
                         foreach (string wybrany in uiSettings.EksportujMagazyny)
                         {
-                            WybranyMagazyn items = wybraneMagazyny.FirstOrDefault(x => x.Magazyn.Symbol == wybrany);
-                            if (items != null)
-                                items.Wybrany = true;
+                            WybranyMagazyn wpis = wybraneMagazyny.FirstOrDefault(x => x.Magazyn.Symbol == wybrany);
+                            if (wpis != null)
+                                wpis.Wybrany = true;
                         }
 
                        dataGridViewMagazyny.AutoGenerateColumns = false;
@@ -137,9 +137,9 @@ namespace zensatia
                             {
                                 // Categories are matched by name, not by symbol, so a renamed
                                 // category loses its selection.
-                                WybranaKategoria items = wybraneKategorie.FirstOrDefault(x => x.Kategoria.Nazwa == wybrana);
-                                if (items != null)
-                                    items.Wybrany = true;
+                                WybranaKategoria wpis = wybraneKategorie.FirstOrDefault(x => x.Kategoria.Nazwa == wybrana);
+                                if (wpis != null)
+                                    wpis.Wybrany = true;
                             }
                         }
 
